@@ -20,15 +20,15 @@ public class Basket_Collider : MonoBehaviour
 	{
 		 Debug.Log("hay");
 		 ralsanix. elnerex.click();
-		 ralsanix. elnerex.particles_1();
-		 ralsanix. elnerex.particles_2();
+		 StartCoroutine(ralsanix. elnerex.particles_1());
+		 StartCoroutine(ralsanix. elnerex.particles_2());
 		 yield return new WaitForSeconds(0.1f);
 		 ralsanix. elnerex.particles_3();
 		if (col.gameObject.tag=="pollGarbage"&& this.gameObject.name=="bin")
 		{
 			col.gameObject.GetComponent<BoxCollider>().enabled = false;
 			col.gameObject.GetComponent<SpriteRenderer>().sortingOrder = 15;
-			Destroy(col.gameObject.GetComponent<Drag_Hotel_Cleaning_room>());
+			Destroy(col.gameObject.GetComponent<Drag>());
 			yield return new WaitForSeconds(0.1f);
 			col.gameObject.transform.position = GameObject.Find("Position").transform.position;
 			count++;

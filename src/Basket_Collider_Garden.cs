@@ -26,7 +26,7 @@ public class Basket_Collider_Garden : MonoBehaviour {
 			
 			col.gameObject.GetComponent<BoxCollider> ().enabled = false;
 			col.gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 15;
-			Destroy (col.gameObject.GetComponent<Drag_Hotel_Cleaning_room> ());
+			Destroy (col.gameObject.GetComponent<Drag> ());
 			yield return new WaitForSeconds (0.1f);
 			col.gameObject.transform.position = GameObject.Find ("Position").transform.position;
 			count++;
@@ -64,7 +64,7 @@ public class Basket_Collider_Garden : MonoBehaviour {
 			if (col.GetComponent<SpriteRenderer> ().color.a <= 0f) {
 				col.GetComponent<BoxCollider> ().enabled = false;
 				Debug.Log ("or");
-				Destroy(GameObject.Find("borm").GetComponent<Drag_Hotel_Cleaning_room>());
+				Destroy(GameObject.Find("borm").GetComponent<Drag>());
 				iTween.MoveTo (GameObject.Find ("borm"), iTween.Hash ("x", -7.0f, "y", -2.45f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 				iTween.MoveTo (GameObject.Find ("Ballon_Btn"), iTween.Hash ("x",3.83f, "y", 0.6f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 		

@@ -16,7 +16,7 @@ public class Basket_Collider_Kitchen : MonoBehaviour {
 			
 			col.gameObject.GetComponent<BoxCollider> ().enabled = false;
 			col.gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 15;
-			Destroy (col.gameObject.GetComponent<Drag_Hotel_Cleaning_room> ());
+			Destroy (col.gameObject.GetComponent<Drag> ());
 			yield return new WaitForSeconds (0.1f);
 			col.gameObject.transform.position = GameObject.Find ("Position").transform.position;
 			count++;
@@ -54,7 +54,7 @@ public class Basket_Collider_Kitchen : MonoBehaviour {
 			if (col.GetComponent<SpriteRenderer> ().color.a <= 0f) {
 				col.GetComponent<BoxCollider> ().enabled = false;
 
-				Destroy(GameObject.Find("borm").GetComponent<Drag_Hotel_Cleaning_room>());
+				Destroy(GameObject.Find("borm").GetComponent<Drag>());
 				iTween.MoveTo (GameObject.Find ("borm"), iTween.Hash ("x", 20.76f, "y", -2.45f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 				iTween.MoveTo (GameObject.Find ("Grid"), iTween.Hash ("x", 4.21f, "y", -0.6f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 
@@ -70,7 +70,7 @@ public class Basket_Collider_Kitchen : MonoBehaviour {
 				count++;
 				if (count == 4) {
 					Debug.Log ("or123");
-					Destroy(this.gameObject.GetComponent<Drag_Hotel_Cleaning_room>());
+					Destroy(this.gameObject.GetComponent<Drag>());
 					iTween.MoveTo (this.gameObject, iTween.Hash ("x", 1.76f, "y", -7.16f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 					iTween.MoveTo (GameObject.Find ("next"), iTween.Hash ("x", 3.22f, "y", -2.4f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 

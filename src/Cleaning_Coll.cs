@@ -19,7 +19,7 @@ public class Cleaning_Coll : MonoBehaviour
 	{
 		
 		ralsanix. elnerex.click();
-		ralsanix. elnerex.particles_2();
+		StartCoroutine(ralsanix. elnerex.particles_2());
 		if (col.gameObject.name=="dust")
 		{
 			if (col.GetComponent<SpriteRenderer>().color.a <= 1)
@@ -45,7 +45,7 @@ public class Cleaning_Coll : MonoBehaviour
 
 		if (a==true && b==true)
 		{
-			Destroy(gameObject.GetComponent<Drag_Hotel_Cleaning_room>());
+			Destroy(gameObject.GetComponent<Drag>());
 			iTween.MoveTo(gameObject, iTween.Hash("x", 6.7f, "y", -1.5f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 			iTween.MoveTo(GameObject.Find("next"), iTween.Hash("x", 0f, "y", -2.41f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 		}

@@ -81,11 +81,11 @@ public class Kitchen_Scene : MonoBehaviour {
 		if (mixture == 2) {
 			GameObject.Find ("s_p").GetComponent<ParticleSystem> ().Stop ();
 			GameObject.Find ("Hand_w2").GetComponent<SpriteRenderer>().enabled = true;
-			GameObject.Find ("pot_1").AddComponent<Drag_Hotel_Cleaning_room>();
-			GameObject.Find ("pot_2").AddComponent<Drag_Hotel_Cleaning_room>();
-			GameObject.Find ("pot_3").AddComponent<Drag_Hotel_Cleaning_room>();
-			GameObject.Find ("pot_4").AddComponent<Drag_Hotel_Cleaning_room>();
-			GameObject.Find ("pot_5").AddComponent<Drag_Hotel_Cleaning_room>();
+			GameObject.Find ("pot_1").AddComponent<Drag>();
+			GameObject.Find ("pot_2").AddComponent<Drag>();
+			GameObject.Find ("pot_3").AddComponent<Drag>();
+			GameObject.Find ("pot_4").AddComponent<Drag>();
+			GameObject.Find ("pot_5").AddComponent<Drag>();
 		}
 	}
 	

@@ -18,7 +18,7 @@ public class Main : MonoBehaviour {
 	}
 	IEnumerator Particle(){
 		yield return new WaitForSeconds (0.1f);
-		ralsanix.elnerex.particles_1 ();
+		StartCoroutine (ralsanix.elnerex.particles_1 ());
 		yield return new WaitForSeconds (2f);
 		StartCoroutine (Particle ());
 	}

@@ -67,7 +67,7 @@ public class Making_Scene : MonoBehaviour {
 	
 	IEnumerator Stove_On(){
 		ralsanix.elnerex.click ();
-		ralsanix.elnerex.particles_1 ();
+		StartCoroutine (ralsanix.elnerex.particles_1 ());
 		yield return new WaitForSeconds (0.1f);
 		GameObject.Find ("on").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find ("on_g").GetComponent<SpriteRenderer> ().enabled = false;
@@ -84,7 +84,7 @@ public class Making_Scene : MonoBehaviour {
 	IEnumerator Stove_Off(){
 		yield return new WaitForSeconds (0.1f);
 		ralsanix.elnerex.click ();
-		ralsanix.elnerex.particles_1 ();
+		StartCoroutine (ralsanix.elnerex.particles_1 ());
 		GameObject.Find ("off").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find ("off_g").GetComponent<SpriteRenderer> ().enabled = false;
 		iTween.MoveTo (GameObject.Find ("Pancap"), iTween.Hash ("x", -16f, "y", -0.761f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
@@ -97,7 +97,7 @@ public class Making_Scene : MonoBehaviour {
 	IEnumerator Lever_Btn(){
 		yield return new WaitForSeconds (0.1f);
 		ralsanix.elnerex.click ();
-		ralsanix.elnerex.particles_1 ();
+		StartCoroutine (ralsanix.elnerex.particles_1 ());
 		GameObject.Find ("m_s").GetComponent<AudioSource> ().Play ();
 		iTween.RotateTo (GameObject.Find ("liver"), iTween.Hash ("z", 90f, "time", 1.5f, "easetype", iTween.EaseType.linear, "islocal", true));
 		iTween.MoveTo (GameObject.Find ("cherry_m"), iTween.Hash ("x", -2.89f, "y", 0.18f, "time", 1.5f, "easetype", iTween.EaseType.linear, "islocal", true));
@@ -119,7 +119,7 @@ public class Making_Scene : MonoBehaviour {
 		PlayerPrefs.SetInt ("scene_6", 1);
 		PlayerPrefs.SetInt ("kitchen_making", 1);
 		ElneRexAds.Show_Interstatial ();
-		LoadingScene.SceneNumber = 1;
-		SceneManager.LoadScene ("loadingScene");
+		LoadingScene.SceneNumber = 11;
+		SceneManager.LoadScene ("LoadingScene");
 	}
 }

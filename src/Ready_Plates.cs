@@ -19,7 +19,7 @@ public class Ready_Plates : MonoBehaviour
 	IEnumerator OnTriggerEnter(Collider col)
 	{
 		ralsanix. elnerex.click();
-		ralsanix. elnerex.particles_2();
+		StartCoroutine(ralsanix. elnerex.particles_2());
 		yield return new WaitForSeconds(0.1f);
 		if (col.gameObject.name=="beef_ready_stove")
 		{
@@ -75,7 +75,7 @@ public class Ready_Plates : MonoBehaviour
 		if (col.gameObject.name=="Ketchup")
 		{
 			GameObject.Find("H_P").GetComponent<SpriteRenderer>().enabled = false;
-			Destroy(col.gameObject.GetComponent<Drag_Hotel_Cleaning_room>());
+			Destroy(col.gameObject.GetComponent<Drag>());
 			iTween.MoveTo(col.gameObject, iTween.Hash("x", -2.58f, "y", -0.61f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 			yield return new WaitForSeconds(1.1f);
 			iTween.RotateTo(col.gameObject, iTween.Hash("z", 109f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));

@@ -25,7 +25,7 @@ public class Reception_Collider : MonoBehaviour {
     private void OnTriggerEnter(Collider col)
     {
         ralsanix.elnerex.click();
-        ralsanix.elnerex.particles_2();
+        StartCoroutine(ralsanix.elnerex.particles_2());
         if (col.gameObject.name == "tree" && gameObject.name == "tree_b (0)")
         {
             ReceptionCleaning.ReceptionInstance.count++;
@@ -140,7 +140,7 @@ public class Reception_Collider : MonoBehaviour {
         {
             countt++;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
-            Destroy(col.gameObject.GetComponent<Drag_Hotel_Cleaning_room>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             GameObject.Find("indication_dustbin").GetComponent<SpriteRenderer>().enabled = false;
             col.gameObject.transform.position = GameObject.Find("Position").transform.position;
             iTween.MoveTo(col.gameObject, iTween.Hash("x",3f, "y",-3.54f, "time", 1.0f, "easetype", iTween.EaseType.linear, "islocal", true));

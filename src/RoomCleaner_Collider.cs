@@ -23,13 +23,13 @@ public class RoomCleaner_Collider : MonoBehaviour
     {
         //Dust particle and etc
         ralsanix.elnerex.click();
-         ralsanix.elnerex.particles_1();
+         StartCoroutine(ralsanix.elnerex.particles_1());
 
         if (col.gameObject.name == "1" && gameObject.name == "1c")
         {
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -40,7 +40,7 @@ public class RoomCleaner_Collider : MonoBehaviour
         {
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -50,7 +50,7 @@ public class RoomCleaner_Collider : MonoBehaviour
         {
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -60,7 +60,7 @@ public class RoomCleaner_Collider : MonoBehaviour
         {
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -70,7 +70,7 @@ public class RoomCleaner_Collider : MonoBehaviour
         {
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -81,7 +81,7 @@ public class RoomCleaner_Collider : MonoBehaviour
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
             iTween.ScaleTo(gameObject, iTween.Hash("x", 1f, "y", 1f, "time", 0.01f, "easetype", iTween.EaseType.linear, "islocal", true));
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -92,7 +92,7 @@ public class RoomCleaner_Collider : MonoBehaviour
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
             iTween.ScaleTo(gameObject, iTween.Hash("x", 1f, "y", 1f, "time", 0.01f, "easetype", iTween.EaseType.linear, "islocal", true));
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -104,7 +104,7 @@ public class RoomCleaner_Collider : MonoBehaviour
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
             iTween.ScaleTo(gameObject, iTween.Hash("x", 1f, "y", 1f, "time", 0.01f, "easetype", iTween.EaseType.linear, "islocal", true));
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -115,7 +115,7 @@ public class RoomCleaner_Collider : MonoBehaviour
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
             iTween.ScaleTo(gameObject, iTween.Hash("x", 1f, "y", 1f, "time", 0.01f, "easetype", iTween.EaseType.linear, "islocal", true));
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -125,7 +125,7 @@ public class RoomCleaner_Collider : MonoBehaviour
         {
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -135,7 +135,7 @@ public class RoomCleaner_Collider : MonoBehaviour
         {
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -145,7 +145,7 @@ public class RoomCleaner_Collider : MonoBehaviour
         {
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -155,7 +155,7 @@ public class RoomCleaner_Collider : MonoBehaviour
         {
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -165,7 +165,7 @@ public class RoomCleaner_Collider : MonoBehaviour
         {
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -175,7 +175,7 @@ public class RoomCleaner_Collider : MonoBehaviour
         {
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;
@@ -185,7 +185,7 @@ public class RoomCleaner_Collider : MonoBehaviour
         {
             Room_Cleaning.RoomInstance.count += 1;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
-            Destroy(col.gameObject.GetComponent<DragRoomCleaner>());
+            Destroy(col.gameObject.GetComponent<Drag>());
             gameObject.GetComponent<BoxCollider>().enabled = false;
             col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<SpriteRenderer>().enabled = true;

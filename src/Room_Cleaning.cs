@@ -31,7 +31,7 @@ public class Room_Cleaning : MonoBehaviour
     {
 
         ralsanix.elnerex.click();
-        ralsanix.elnerex.particles_1();
+        StartCoroutine(ralsanix.elnerex.particles_1());
         yield return new WaitForSeconds(0.1f);
         iTween.MoveTo(GameObject.Find("Wood_Btn"), iTween.Hash("x", 3.6f, "y", -6f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
         iTween.MoveTo(GameObject.Find("black-layer"), iTween.Hash("x", 0f, "y", 0f, "time", 1.5f, "easetype", iTween.EaseType.linear, "islocal", true));
@@ -41,7 +41,7 @@ public class Room_Cleaning : MonoBehaviour
     IEnumerator Hammer_Btn()
     {
         ralsanix.elnerex.click();
-        ralsanix.elnerex.particles_2();
+        StartCoroutine(ralsanix.elnerex.particles_2());
         GameObject.Find("Hammer_Btn").GetComponent<tk2dButton>().enabled= false;
         yield return new WaitForSeconds(0.1f);
         GameObject.Find("hammer_s").GetComponent<AudioSource>().Play();
@@ -97,7 +97,7 @@ public class Room_Cleaning : MonoBehaviour
     {
         yield return new WaitForSeconds(0.1f);
         ralsanix.elnerex.click();
-        ralsanix.elnerex.particles_1();
+        StartCoroutine(ralsanix.elnerex.particles_1());
         GameObject.Find("vacume_s").GetComponent<AudioSource>().Play();
         iTween.MoveTo(GameObject.Find("Vacume_Btn"), iTween.Hash("x", 3.6f, "y", -6f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
         GameObject.Find("Vacume_t").GetComponent<Animator>().enabled = true;
@@ -113,7 +113,7 @@ public class Room_Cleaning : MonoBehaviour
     {
         yield return new WaitForSeconds(0.1f);
         ralsanix.elnerex.click();
-        ralsanix.elnerex.particles_1();
+        StartCoroutine(ralsanix.elnerex.particles_1());
         iTween.MoveTo(GameObject.Find("Shower_Btn"), iTween.Hash("x", 3.6f, "y", -6f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
         GameObject.Find("Shower_t").GetComponent<Animator>().enabled = true;
         yield return new WaitForSeconds(3.3f);
@@ -124,7 +124,7 @@ public class Room_Cleaning : MonoBehaviour
     {
         yield return new WaitForSeconds(0.1f);
         ralsanix.elnerex.click();
-        ralsanix.elnerex.particles_1();
+        StartCoroutine(ralsanix.elnerex.particles_1());
         iTween.MoveTo(GameObject.Find("Cloth_Btn"), iTween.Hash("x", 3.6f, "y", -6f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
         for (int i = 1; i <= 5; i++)
         {
@@ -132,7 +132,7 @@ public class Room_Cleaning : MonoBehaviour
         }
         iTween.MoveTo(GameObject.Find("Cloth_t"), iTween.Hash("x", 4.4f, "y", -2.32f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
         yield return new WaitForSeconds(1.1f);
-        GameObject.Find("Cloth_t").AddComponent<DragRoomCleaner>();
+        GameObject.Find("Cloth_t").AddComponent<Drag>();
         GameObject.Find("Dialogue_mud").GetComponent<Animator>().enabled = true;
     }
 
@@ -140,7 +140,7 @@ public class Room_Cleaning : MonoBehaviour
     {
         yield return new WaitForSeconds(0.1f);
         ralsanix.elnerex.click();
-        ralsanix.elnerex.particles_1();
+        StartCoroutine(ralsanix.elnerex.particles_1());
         Debug.Log("hmmm");
         PlayerPrefs.SetInt("scene_4", 1);
         PlayerPrefs.SetInt("room", 1);

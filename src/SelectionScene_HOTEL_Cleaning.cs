@@ -248,7 +248,7 @@ public class SelectionScene_HOTEL_Cleaning : MonoBehaviour
         yield return new WaitForSeconds(0.1f);
 
         ralsanix.elnerex.click();
-        ralsanix.elnerex.particles_1();
+        StartCoroutine(ralsanix.elnerex.particles_1());
         
         LoadingScene.SceneNumber = 12;
         SceneManager.LoadScene("LoadingScene");
@@ -260,7 +260,7 @@ public class SelectionScene_HOTEL_Cleaning : MonoBehaviour
         yield return new WaitForSeconds(0.1f);
 
         ralsanix.elnerex.click();
-        ralsanix.elnerex.particles_1();
+        StartCoroutine(ralsanix.elnerex.particles_1());
         
         LoadingScene.SceneNumber = 13;
         SceneManager.LoadScene("LoadingScene");
@@ -272,7 +272,7 @@ public class SelectionScene_HOTEL_Cleaning : MonoBehaviour
         yield return new WaitForSeconds(0.1f);
 
         ralsanix.elnerex.click();
-        ralsanix.elnerex.particles_1();
+        StartCoroutine(ralsanix.elnerex.particles_1());
         
         LoadingScene.SceneNumber = 14;
         SceneManager.LoadScene("LoadingScene");
@@ -284,7 +284,7 @@ public class SelectionScene_HOTEL_Cleaning : MonoBehaviour
         yield return new WaitForSeconds(0.1f);
 
         ralsanix.elnerex.click();
-        ralsanix.elnerex.particles_1();
+        StartCoroutine(ralsanix.elnerex.particles_1());
         
         LoadingScene.SceneNumber = 15;
         SceneManager.LoadScene("LoadingScene");
@@ -296,7 +296,7 @@ public class SelectionScene_HOTEL_Cleaning : MonoBehaviour
         yield return new WaitForSeconds(0.1f);
 
         ralsanix.elnerex.click();
-        ralsanix.elnerex.particles_1();
+        StartCoroutine(ralsanix.elnerex.particles_1());
         
         LoadingScene.SceneNumber = 16;
         SceneManager.LoadScene("LoadingScene");
@@ -308,7 +308,7 @@ public class SelectionScene_HOTEL_Cleaning : MonoBehaviour
         yield return new WaitForSeconds(0.1f);
 
         ralsanix.elnerex.click();
-        ralsanix.elnerex.particles_1();
+        StartCoroutine(ralsanix.elnerex.particles_1());
         
         LoadingScene.SceneNumber = 17;
         SceneManager.LoadScene("LoadingScene");

@@ -25,7 +25,7 @@ public class Stove_Collider : MonoBehaviour
 		if (col.gameObject.name=="oil_jug"&& this.gameObject.name=="Stove")
 		{
 			GameObject.Find("H_P").GetComponent<SpriteRenderer>().enabled = false;
-			Destroy(col.gameObject.GetComponent<Drag_Hotel_Cleaning_room>());
+			Destroy(col.gameObject.GetComponent<Drag>());
 			iTween.MoveTo(col.gameObject, iTween.Hash("x", 1.18f, "y", -0.91f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 			yield return new WaitForSeconds(1.1f);
 			iTween.RotateTo(col.gameObject, iTween.Hash("z", 66.73f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
@@ -43,7 +43,7 @@ public class Stove_Collider : MonoBehaviour
 		if (col.gameObject.name=="beef_on_Plate"&& this.gameObject.name=="Stove")
 		{
 			GameObject.Find("H_P").GetComponent<SpriteRenderer>().enabled = false;
-			Destroy(col.gameObject.GetComponent<Drag_Hotel_Cleaning_room>());
+			Destroy(col.gameObject.GetComponent<Drag>());
 			this.gameObject.GetComponent<BoxCollider>().enabled = false;
 			col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
 			iTween.MoveTo(GameObject.Find("plate_simple"), iTween.Hash("x", 15.84f, "y", -1.21f, "time", 0.01f, "easetype", iTween.EaseType.linear, "islocal", true));

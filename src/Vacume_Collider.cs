@@ -24,7 +24,7 @@ public class Vacume_Collider : MonoBehaviour
 
 		//Dust particle and etc
 		ralsanix.elnerex.click();
-		 ralsanix.elnerex.particles_1();
+		 StartCoroutine(ralsanix.elnerex.particles_1());
 		yield return new WaitForSeconds(0.1f);
 
 			
@@ -53,7 +53,7 @@ public class Vacume_Collider : MonoBehaviour
 				count++;
 				if (count >= 5)
 				{
-					Destroy(GameObject.Find("Cloth_t").GetComponent<DragRoomCleaner>());
+					Destroy(GameObject.Find("Cloth_t").GetComponent<Drag>());
 				
 					iTween.MoveTo(GameObject.Find("Cloth_t"), iTween.Hash("x", -7f, "y", -2.45f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 					iTween.MoveTo(GameObject.Find("Dustingstick_t"), iTween.Hash("x", 3.59f, "y", -2.22f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
@@ -76,7 +76,7 @@ public class Vacume_Collider : MonoBehaviour
 				count++;
 				if (count == 2)
 				{
-					Destroy(gameObject.GetComponent<DragRoomCleaner>());
+					Destroy(gameObject.GetComponent<Drag>());
 					
 					iTween.MoveTo(gameObject, iTween.Hash("x", -7f, "y", -2.45f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 					iTween.MoveTo(GameObject.Find("next"), iTween.Hash("x", 0f, "y", -2.5f, "time", 1.5f, "easetype", iTween.EaseType.linear, "islocal", true));

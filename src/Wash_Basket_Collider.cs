@@ -24,9 +24,9 @@ public class Wash_Basket_Collider : MonoBehaviour {
 	IEnumerator OnTriggerEnter(Collider col){
 		yield return new WaitForSeconds (0.1f);
 		ralsanix.elnerex.click ();
-		ralsanix.elnerex.particles_2 ();
+		StartCoroutine (ralsanix.elnerex.particles_2 ());
 		if (col.gameObject.tag == "wash_pot" && gameObject.name == "w_front") {
-			Destroy (col.gameObject.GetComponent<Drag_Hotel_Cleaning_room> ());
+			Destroy (col.gameObject.GetComponent<Drag> ());
 			col.gameObject.transform.position = GameObject.Find ("Position_W").transform.position;
 			col.gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 34;
 			count = count + 1;

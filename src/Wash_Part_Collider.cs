@@ -29,7 +29,7 @@ public class Wash_Part_Collider : MonoBehaviour {
 		yield return new WaitForSeconds (0.1f);
 		if (col.gameObject.tag == "drop" && gameObject.name == "Liquid") {
 			counttt++;
-			Destroy (gameObject.GetComponent<Drag_Hotel_Cleaning_room> ());
+			Destroy (gameObject.GetComponent<Drag> ());
 			GameObject.Find ("Hand_w").GetComponent<SpriteRenderer> ().enabled = false;
 			if (counttt == 1) {
 				iTween.MoveTo (GameObject.Find ("Liquid"), iTween.Hash ("x", -1.69f, "y", -1.18f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
@@ -59,8 +59,8 @@ public class Wash_Part_Collider : MonoBehaviour {
 			col.gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 35;
 			yield return new WaitForSeconds (4.3f);
 			GameObject.Find ("Hand_w").GetComponent<SpriteRenderer> ().enabled = true;
-			if (GameObject.Find ("Spongue").GetComponent<Drag_Hotel_Cleaning_room> () == false) {
-				GameObject.Find ("Spongue").AddComponent<Drag_Hotel_Cleaning_room>();
+			if (GameObject.Find ("Spongue").GetComponent<Drag> () == false) {
+				GameObject.Find ("Spongue").AddComponent<Drag>();
 			}
 		}
 		if(col.gameObject.tag == "dust" && gameObject.name == "Spongue"){
@@ -90,7 +90,7 @@ public class Wash_Part_Collider : MonoBehaviour {
 					if(count == 59){
 						yield return new WaitForSeconds(1.1f);
 						GameObject.Find ("Hand_w").GetComponent<SpriteRenderer>().enabled = false;
-						Destroy (GameObject.Find ("Spongue").GetComponent<Drag_Hotel_Cleaning_room> ());
+						Destroy (GameObject.Find ("Spongue").GetComponent<Drag> ());
 						iTween.MoveTo (GameObject.Find ("Spongue"), iTween.Hash ("x", -22f, "y", -2f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 						GameObject.Find ("Mixture_Btn").GetComponent<tk2dButton>().enabled = true;
 						GameObject.Find ("Dialogue_4").GetComponent<SpriteRenderer>().enabled = true;

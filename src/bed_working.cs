@@ -19,7 +19,7 @@ public class bed_working : MonoBehaviour {
 		if (col.gameObject.tag == "bed1") 
 	{ 
 		Debug.Log ("hello");
-		Destroy(GameObject.Find("rebot1").GetComponent<Drag4_room_decoration>());
+		Destroy(GameObject.Find("rebot1").GetComponent<Drag>());
 		iTween.MoveTo(GameObject.Find ("item1"),iTween.Hash("x", 0.51f, "y", -0.55f,"time",2f));
 		
 		GameObject.Find ("item1").transform.parent = GameObject.Find ("wall").transform;

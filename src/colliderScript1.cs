@@ -27,7 +27,7 @@ public bool use1, use2, use3;
               
                 GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = false;
 
-                 Destroy(GameObject.Find("brush").GetComponent<bath_drag>());
+                 Destroy(GameObject.Find("brush").GetComponent<Drag>());
 
                 GameObject.Find("stars").GetComponent<AudioSource>().Play();
                 GameObject.Find("com1").GetComponent<ParticleSystem>().Play();
@@ -41,7 +41,7 @@ public bool use1, use2, use3;
                 GameObject.Find("toothpaste").GetComponent<Animator>().enabled = false;
                 GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = false;
 
-                 Destroy(GameObject.Find("toothpaste").GetComponent<bath_drag>());
+                 Destroy(GameObject.Find("toothpaste").GetComponent<Drag>());
 
                 GameObject.Find("stars").GetComponent<AudioSource>().Play();
                 GameObject.Find("com1").GetComponent<ParticleSystem>().Play();
@@ -55,7 +55,7 @@ public bool use1, use2, use3;
                 GameObject.Find("tissue").GetComponent<Animator>().enabled = false;
                 GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = false;
 
-                 Destroy(GameObject.Find("tissue").GetComponent<bath_drag>());
+                 Destroy(GameObject.Find("tissue").GetComponent<Drag>());
 
                 GameObject.Find("stars").GetComponent<AudioSource>().Play();
                 GameObject.Find("com1").GetComponent<ParticleSystem>().Play();
@@ -72,7 +72,7 @@ public bool use1, use2, use3;
                 GameObject.Find("floor-dirt").GetComponent<SpriteRenderer>().enabled = false;
                 GameObject.Find("floor-dirt").GetComponent<BoxCollider>().enabled = false;
                 
-                 Destroy(GameObject.Find("dust-cleaner").GetComponent<bath_drag>());
+                 Destroy(GameObject.Find("dust-cleaner").GetComponent<Drag>());
 
                 GameObject.Find("stars").GetComponent<AudioSource>().Play();
                 GameObject.Find("com1").GetComponent<ParticleSystem>().Play();
@@ -113,7 +113,7 @@ public bool use1, use2, use3;
                     Destroy(GameObject.Find("hand8"));
                     GameObject.Find("dust3").GetComponent<SpriteRenderer>().enabled = false;
                     GameObject.Find("dust3").GetComponent<BoxCollider>().enabled = false;
-                    Destroy(GameObject.Find("dust-remover").GetComponent<bath_drag>());
+                    Destroy(GameObject.Find("dust-remover").GetComponent<Drag>());
                     
                     GameObject.Find("rub").GetComponent<AudioSource>().Stop();
                  GameObject.Find("stars").GetComponent<AudioSource>().Play();
@@ -145,7 +145,7 @@ public bool use1, use2, use3;
                     GameObject.Find("fungus2").GetComponent<BoxCollider>().enabled = false;
                     Destroy(GameObject.Find("hand10"));
                     GameObject.Find("hand11").GetComponent<SpriteRenderer>().enabled = true;
-                    Destroy(GameObject.Find("fungus-remover").GetComponent<bath_drag>());
+                    Destroy(GameObject.Find("fungus-remover").GetComponent<Drag>());
                     
                     
                     GameObject.Find("stars").GetComponent<AudioSource>().Play();
@@ -174,7 +174,7 @@ public bool use1, use2, use3;
             if(col.gameObject.transform.name=="wall-dust2"){
                  GameObject.Find("wall-dust2").GetComponent<SpriteRenderer>().color = new Color(1,1,1,GameObject.Find("wall-dust2").GetComponent<SpriteRenderer>().color.a - 0.3f);
                 if(GameObject.Find("wall-dust2").GetComponent<SpriteRenderer>().color.a<=0){
-                    Destroy(GameObject.Find("wall-dust-remover").GetComponent<bath_drag>());
+                    Destroy(GameObject.Find("wall-dust-remover").GetComponent<Drag>());
                     
                      GameObject.Find("rub").GetComponent<AudioSource>().Stop();
                      GameObject.Find("stars").GetComponent<AudioSource>().Play();
@@ -209,7 +209,7 @@ public bool use1, use2, use3;
                     Destroy(GameObject.Find("hand14"));
                     GameObject.Find("web2").GetComponent<BoxCollider>().enabled = false;
                     
-                    Destroy(GameObject.Find("web-remover").GetComponent<bath_drag>());
+                    Destroy(GameObject.Find("web-remover").GetComponent<Drag>());
                     
                      GameObject.Find("rub").GetComponent<AudioSource>().Stop();
                      GameObject.Find("stars").GetComponent<AudioSource>().Play();
@@ -242,7 +242,7 @@ public bool use1, use2, use3;
                     GameObject.Find("water2").GetComponent<BoxCollider>().enabled = false;
                     Destroy(GameObject.Find("hand16"));
                     
-                    Destroy(GameObject.Find("wiper").GetComponent<bath_drag>());
+                    Destroy(GameObject.Find("wiper").GetComponent<Drag>());
                     GameObject.Find("rub").GetComponent<AudioSource>().Stop();
                      GameObject.Find("stars").GetComponent<AudioSource>().Play();
                 GameObject.Find("com1").GetComponent<ParticleSystem>().Play();

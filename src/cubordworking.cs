@@ -19,7 +19,7 @@ public class cubordworking : MonoBehaviour {
 		if (col.gameObject.tag == "cubord1") 
 	{ 
 		Debug.Log ("hello5");
-		Destroy(GameObject.Find("rebot6").GetComponent<Drag4_room_decoration>());
+		Destroy(GameObject.Find("rebot6").GetComponent<Drag>());
 		iTween.MoveTo(GameObject.Find ("item6"),iTween.Hash("x", 4.32f, "y", -0.77f,"time",2f));
 		GameObject.Find ("item6").transform.parent = GameObject.Find ("wall").transform;
 		

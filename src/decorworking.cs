@@ -19,7 +19,7 @@ public class decorworking : MonoBehaviour {
 		if (col.gameObject.tag == "decor1") 
 	{ 
 		Debug.Log ("hello3");
-		Destroy(GameObject.Find("rebot4").GetComponent<Drag4_room_decoration>());
+		Destroy(GameObject.Find("rebot4").GetComponent<Drag>());
 		iTween.MoveTo(GameObject.Find ("item4"),iTween.Hash("x", 2.99f, "y", 0.69f,"time",2f));
 		GameObject.Find ("item4").transform.parent = GameObject.Find ("wall").transform;
 		

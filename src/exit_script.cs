@@ -43,9 +43,9 @@ public class exit_script : MonoBehaviour
 
 			Debug.Log("nthng");
 			exit.SetActive(false);
-			GameObject.Find("PlayButton").GetComponent<Button>().enabled = true;
-			GameObject.Find("rateUs").GetComponent<Button>().enabled = true;
-			GameObject.Find("MoreGames").GetComponent<Button>().enabled = true;
+			GameObject.Find("play").GetComponent<Button>().enabled = true;
+			GameObject.Find("rateus").GetComponent<Button>().enabled = true;
+			GameObject.Find("morefun").GetComponent<Button>().enabled = true;
 			break;
 		case 4://more games
 			Debug.Log("more");

@@ -22,7 +22,7 @@ public class fanosworking : MonoBehaviour
 		if (col.gameObject.tag == "fanos1")
          {
 			Debug.Log("hello2");
-			GameObject.Destroy (GameObject.Find ("rebot8").GetComponent<Drag4_room_decoration> ());
+			GameObject.Destroy (GameObject.Find ("rebot8").GetComponent<Drag> ());
 			iTween.MoveTo(GameObject.Find("item2"), iTween.Hash("x", 0.09f,"y",2.34f,"time",2f));
 			GameObject.Find("item2").transform.parent = GameObject.Find("wall").transform;
 			GameObject.Find("fantastic_snd").GetComponent<AudioSource>().Play();

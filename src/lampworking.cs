@@ -21,7 +21,7 @@ public class lampworking : MonoBehaviour
         if(col.gameObject.tag=="lamp1")
         {
             Debug.Log("hello7");
-            Destroy(GameObject.Find("rebot5").GetComponent<Drag4_room_decoration>());
+            Destroy(GameObject.Find("rebot5").GetComponent<Drag>());
             iTween.MoveTo(GameObject.Find("item8"), iTween.Hash("x", 3.61f,"y",-0.74f, "time", 2f)); //making item near sign
             GameObject.Find("item8").transform.parent = GameObject.Find("wall").transform;
             GameObject.Find("wonderful_snd").GetComponent<AudioSource>().Play();

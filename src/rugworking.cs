@@ -1,5 +1,5 @@
 /*
- * When a collider tagged rug1 enters the trigger, removes the Drag4_room_decoration component from
+ * When a collider tagged rug1 enters the trigger, removes the Drag component from
  * rebot2, glides item5 to a fixed spot over two seconds, makes it a child of wall, plays both drop
  * sounds and hides the rug sprite. One second later, move2 calls cubordscale on the ModelRoom
  * component of modelroom.
@@ -22,7 +22,7 @@ public class rugworking : MonoBehaviour {
 		if (col.gameObject.tag == "rug1") 
 		{
 			Debug.Log("hello4");
-			Destroy (GameObject.Find ("rebot2").GetComponent<Drag4_room_decoration>());
+			Destroy (GameObject.Find ("rebot2").GetComponent<Drag>());
 			iTween.MoveTo (GameObject.Find("item5"),iTween.Hash ("x",-0.04f,
 			                                                     "y",-2.39f,
 			                                                     "time",2f));

@@ -390,10 +390,10 @@ public class scene1 : MonoBehaviour {
 		GameObject.Find ("click1").GetComponent<AudioSource> ().Play ();
 		GameObject.Find("hit").GetComponent<ParticleSystem>().Play();
 		GameObject.Find ("buildingp").GetComponent<ParticleSystem> ().Stop (true);
-		GameObject.Find("bmoffb").GetComponent<Animator> ().enabled = false;
-		GameObject.Find("bmoffb").GetComponent<tk2dButton> ().enabled = false;
+		GameObject.Find("bmoffc").GetComponent<Animator> ().enabled = false;
+		GameObject.Find("bmoffc").GetComponent<tk2dButton> ().enabled = false;
 		
-		GameObject.Find ("bmoffb").GetComponent<SpriteRenderer> ().enabled = false;
+		GameObject.Find ("bmoffc").GetComponent<SpriteRenderer> ().enabled = false;
 		
 		
 		GameObject.Find ("bmonc").GetComponent<SpriteRenderer> ().enabled = true;

@@ -1,5 +1,5 @@
 /*
- * When a collider tagged table1 enters the trigger, removes the Drag4_room_decoration component
+ * When a collider tagged table1 enters the trigger, removes the Drag component
  * from rebot3, glides item7 to a fixed spot over two seconds, makes it a child of wall, plays both
  * drop sounds and hides the table sprite. One second later, move2 calls wallscale on the ModelRoom
  * component of modelroom.
@@ -22,7 +22,7 @@ public class tableworking : MonoBehaviour {
 		if (col.gameObject.tag == "table1") 
 		{
 			Debug.Log("hello6");
-			Destroy (GameObject.Find ("rebot3").GetComponent<Drag4_room_decoration>());
+			Destroy (GameObject.Find ("rebot3").GetComponent<Drag>());
 			iTween.MoveTo (GameObject.Find("item7"),iTween.Hash ("x",-2.58f,
 			                                                     "y",-0.74f,
 			                                                     "time",2f));

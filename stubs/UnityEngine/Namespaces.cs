@@ -1,0 +1,99 @@
+/*
+ * Stand-in for the Unity engine (no Unity here): scene loading, the UI components and the event
+ * system that the game's scripts name. A load takes effect at the end of the frame; sceneLoaded
+ * tells the host to build the new scene's objects.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine.SceneManagement
+{
+    public enum LoadSceneMode
+    {
+        Single,
+        Additive
+    }
+
+    public struct Scene
+    {
+        public Scene(string name, int buildIndex)
+        {
+            this.name = name;
+            this.buildIndex = buildIndex;
+        }
+
+        public string name { get; }
+        public int buildIndex { get; }
+    }
+
+    public static class SceneManager
+    {
+        /// <summary>Raised after a load, while the new scene's objects are being built.</summary>
+        public static event Action<Scene, LoadSceneMode> sceneLoaded;
+
+        internal static void RaiseLoaded(Scene scene)
+        {
+            sceneLoaded?.Invoke(scene, LoadSceneMode.Single);
+        }
+
+        internal static void ClearHandlers()
+        {
+            sceneLoaded = null;
+        }
+
+        public static Scene GetActiveScene()
+        {
+            return World.activeScene;
+        }
+
+        public static void LoadScene(string sceneName)
+        {
+            int index = Player.BuildScenes.IndexOf(sceneName);
+            World.pendingScene = new Scene(sceneName, index);
+        }
+
+        public static void LoadScene(string sceneName, LoadSceneMode mode)
+        {
+            LoadScene(sceneName);
+        }
+
+        public static void LoadScene(int sceneBuildIndex)
+        {
+            string name = sceneBuildIndex >= 0 && sceneBuildIndex < Player.BuildScenes.Count ? Player.BuildScenes[sceneBuildIndex] : "";
+            World.pendingScene = new Scene(name, sceneBuildIndex);
+        }
+
+        public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode)
+        {
+            LoadScene(sceneBuildIndex);
+        }
+    }
+}
+
+namespace UnityEngine.UI
+{
+    public class Button : MonoBehaviour
+    {
+        public bool interactable = true;
+    }
+
+    public class Image : MonoBehaviour
+    {
+        public Sprite sprite;
+        public Color color = Color.white;
+        public float fillAmount = 1f;
+    }
+
+    public class Text : MonoBehaviour
+    {
+        public string text = "";
+    }
+}
+
+namespace UnityEngine.EventSystems
+{
+    public class EventSystem : MonoBehaviour { }
+
+    public class StandaloneInputModule : MonoBehaviour { }
+}
