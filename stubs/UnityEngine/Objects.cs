@@ -117,7 +117,7 @@ namespace UnityEngine
 
         public static T[] FindObjectsOfType<T>() where T : Object
         {
-            return World.SceneObjects().Where(g => g.activeInHierarchy)
+            return World.Live().Where(g => g.activeInHierarchy)
                 .SelectMany(g => g.components.OfType<T>()).ToArray();
         }
     }
@@ -261,12 +261,12 @@ namespace UnityEngine
 
         public static GameObject Find(string name)
         {
-            return World.SceneObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
+            return World.Live().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
         }
 
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
-            return World.SceneObjects().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
+            return World.Live().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
         }
     }
 

@@ -123,7 +123,13 @@ namespace UnityEngine
 
         internal static IEnumerable<GameObject> SceneObjects()
         {
-            return objects.Where(g => !g.destroyed && !g.transform.root.gameObject.prefab).ToList();
+            return Live().ToList();
+        }
+
+        /// <summary>The scene's objects, not copied: for look-ups that change nothing.</summary>
+        internal static IEnumerable<GameObject> Live()
+        {
+            return objects.Where(g => !g.destroyed && !g.transform.root.gameObject.prefab);
         }
 
         static IEnumerable<GameObject> Tree(GameObject go)
@@ -346,13 +352,14 @@ namespace UnityEngine
                 .SelectMany(g => g.GetComponents<BoxCollider>()).Where(b => b.enabled).ToList();
             HashSet<KeyValuePair<Collider, Collider>> now = new HashSet<KeyValuePair<Collider, Collider>>();
             List<KeyValuePair<Collider, Collider>> entered = new List<KeyValuePair<Collider, Collider>>();
+            List<Bounds> bounds = boxes.Select(Box).ToList();
             for (int i = 0; i < boxes.Count; i++)
             {
                 for (int j = i + 1; j < boxes.Count; j++)
                 {
                     BoxCollider a = boxes[i];
                     BoxCollider b = boxes[j];
-                    if ((!a.isTrigger && !b.isTrigger) || a.gameObject == b.gameObject || !Box(a).Intersects(Box(b)))
+                    if ((!a.isTrigger && !b.isTrigger) || a.gameObject == b.gameObject || !bounds[i].Intersects(bounds[j]))
                     {
                         continue;
                     }

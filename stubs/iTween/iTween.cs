@@ -139,10 +139,26 @@ public class iTween : MonoBehaviour
             {
                 return;
             }
-            old.Remove();
         }
         iTween tween = target.AddComponent<iTween>();
         tween.Setup(kind, method, args);
+        if (tween.delayLeft <= 0f)
+        {
+            tween.Conflicts();
+        }
+    }
+
+    // When a tween starts (after its delay) it replaces the tweens of its kind on the object that
+    // are running or about to, not those still waiting out a delay.
+    void Conflicts()
+    {
+        foreach (iTween old in gameObject.GetComponents<iTween>())
+        {
+            if (old != this && !old.stopped && old.kind == kind && (old.running || old.delayLeft <= 0f))
+            {
+                old.Remove();
+            }
+        }
     }
 
     void Setup(string kind, string method, Hashtable args)
@@ -183,6 +199,7 @@ public class iTween : MonoBehaviour
         }
         if (!running)
         {
+            Conflicts();
             Begin();
             running = true;
         }
