@@ -12,12 +12,6 @@ namespace Game.Tests
     public class DressUpTests : Host
     {
         /// <summary>A tk2dButton wired to the scene's manager: it must be enabled, then the manager gets the message.</summary>
-        static void Tap(Component script, string button, string handler, object value = null)
-        {
-            Assert.True(Find(button).GetComponent<tk2dButton>().enabled, button + " is disabled");
-            Click(script, button, handler, value);
-        }
-
         static GameObject[] Row(string prefix, int count, bool active = true)
         {
             GameObject[] row = Enumerable.Range(1, count).Select(i => Obj(prefix + i)).ToArray();
@@ -63,11 +57,11 @@ namespace Game.Tests
             var steps = new[] { ("OnClickNext", 1), ("OnClickNext", 2), ("OnClickNext", 2), ("OnClickBack", 1), ("OnClickBack", 0), ("OnClickBack", 0) };
             foreach (var (handler, shown) in steps)
             {
-                Tap(s, handler == "OnClickNext" ? "next" : "back", handler);
+                Press(s, handler == "OnClickNext" ? "next" : "back", handler);
                 Assert.Equal(new[] { 0, 1, 2 }.Select(i => i == shown), panels.Select(p => p.activeSelf));
             }
             Assert.True(Find("bell4 (1)").GetComponent<AudioSource>().isPlaying);
-            Tap(s, "india", "asia_india", 11);
+            Press(s, "india", "asia_india", 11);
             Player.Frame();
             AssertLS(28);
             Assert.Equal(11, PlayerPrefs.GetInt("UserCountry"));
@@ -75,7 +69,7 @@ namespace Game.Tests
 
             Scene("scene 2", Build);
             Player.Frame();
-            Tap(s, "home", "Home_Btn_2");
+            Press(s, "home", "Home_Btn_2");
             Player.Frame();
             AssertLS(30);
         }
@@ -127,35 +121,35 @@ namespace Game.Tests
             Assert.True(s._GirlBodyDress[2].activeSelf);
             Assert.False(s._GirlBodyDress.Where((g, i) => i != 2).Any(g => g.activeSelf) || s._sadaDress.activeSelf);
 
-            Tap(s, "earring1", "OnClickEarRing", 1);
+            Press(s, "earring1", "OnClickEarRing", 1);
             Assert.Same(ear[0], s._EarRing.sprite);
             Assert.False(s._Btns[0].GetComponent<tk2dButton>().enabled);
-            Tap(s, "jewelTab2", "OnClickParentBtn", 2);
+            Press(s, "jewelTab2", "OnClickParentBtn", 2);
             Assert.False(s._Grids[0].activeSelf);
-            Tap(s, "neckless2", "OnClickNeckless", 2);
+            Press(s, "neckless2", "OnClickNeckless", 2);
             Assert.Same(neck[1], s._Neckless.sprite);
             Assert.True(s._OkBtn.activeSelf);
-            Tap(s, "jewelTab3", "OnClickParentBtn", 3);
-            Tap(s, "shoe1", "OnClickShoes", 1);
+            Press(s, "jewelTab3", "OnClickParentBtn", 3);
+            Press(s, "shoe1", "OnClickShoes", 1);
             Assert.Same(shoes[0], s._Shoes.sprite);
             Assert.True(Player.RunUntil(() => Mathf.Abs(Find("NextButton").transform.position.x - 3.87f) < 0.01f, 2f));
 
-            Tap(s, "OkBtn", "OnClickOk");
+            Press(s, "OkBtn", "OnClickOk");
             Assert.False(s._OkBtn.activeSelf || s._Btns[0].activeSelf || s._Btns[1].activeSelf || s._Grids[0].activeSelf || s._Grids[1].activeSelf);
             Assert.True(s._DressBtns[2].activeSelf && s._DressBtns[6].activeSelf);
             Assert.Equal(new[] { 0, 1, 2, 3, 4, 5 }.Select(i => i == 2), s.all_btn.Select(b => b.activeSelf));
 
-            Tap(s, "dressTab3", "dress_btn", 3);
+            Press(s, "dressTab3", "dress_btn", 3);
             Assert.True(s.new_dress_grids[2].activeSelf);
             Assert.False(s.shoe_grid.activeSelf);
-            Tap(s, "europeDress2", "OnClickEuropDress1GridBtn", 2);
+            Press(s, "europeDress2", "OnClickEuropDress1GridBtn", 2);
             Assert.Same(dress[1], s._europDress1Obj.sprite);
             Assert.Same(trousers[1], s._EuropDress1TroserObj.sprite);
-            Tap(s, "dressParent7", "shoes_btn", 1);
+            Press(s, "dressParent7", "shoes_btn", 1);
             Assert.False(s.new_dress_grids[2].activeSelf);
             Assert.True(s.shoe_grid.activeSelf);
 
-            Tap(s, "NextButton", "NextBtn");
+            Press(s, "NextButton", "NextBtn");
             Player.Frame();
             Assert.Equal("scene 4", SceneManager.GetActiveScene().name);
         }
@@ -202,23 +196,23 @@ namespace Game.Tests
             {
                 if (i == 3)
                 {
-                    Tap(s, "OkBtn", "OnClickOkBtn");
+                    Press(s, "OkBtn", "OnClickOkBtn");
                     Assert.Equal(new[] { false, false, false, true, true, true }, s._GridsParentBtn.Select(b => b.activeSelf));
                     Assert.False(s._OkBTn.activeSelf);
                 }
-                Tap(s, "tab" + (i + 1), "OnClickParentBtns", i + 1);
+                Press(s, "tab" + (i + 1), "OnClickParentBtns", i + 1);
                 Player.Run(0.6f);
                 Near(335f, s._Grid[i].transform.localPosition.x);
                 Assert.True(i == 0 || Mathf.Abs(s._Grid[i - 1].transform.localPosition.x - 750f) < 0.05f);
                 Assert.True(i == 0 || i == 5 || !On(i + 1), "tab " + (i + 2) + " opened early");
-                Tap(s, parts[i] + "Item", "OnClick" + parts[i] + "Btn", 1);
+                Press(s, parts[i] + "Item", "OnClick" + parts[i] + "Btn", 1);
                 Assert.Same(looks[i][0], Find(parts[i]).GetComponent<SpriteRenderer>().sprite);
                 Assert.True(i == 0 || i == 5 || (On(i + 1) && !On(i)), "tab " + (i + 2) + " still locked");
                 Assert.Equal(i == 2, s._OkBTn.activeSelf);
             }
             Assert.True(Player.RunUntil(() => Mathf.Abs(Find("NextButton").transform.position.x - 3.42f) < 0.01f, 5f));
 
-            Tap(s, "NextButton", "NextBtn");
+            Press(s, "NextButton", "NextBtn");
             Assert.True(Player.RunUntil(() => SceneManager.GetActiveScene().name == "LoadingScene", 0.5f));
             AssertLS(32);
             Assert.Equal(-22f, Find("Uni").transform.position.x);
@@ -259,7 +253,7 @@ namespace Game.Tests
             Assert.Equal(new Vector3(2, -1, 0), princess.position);
             Assert.Equal(new Vector3(0.5f, 0.5f, 1), princess.localScale);
 
-            Tap(s, "mainbtn", "mainbtn");
+            Press(s, "mainbtn", "mainbtn");
             Player.Run(0.9f);
             Assert.Equal("last scene", SceneManager.GetActiveScene().name);
             Assert.True(Player.RunUntil(() => SceneManager.GetActiveScene().name == "LoadingScene", 0.2f));

@@ -107,31 +107,29 @@ namespace Game.Tests
             return go;
         }
 
-        /// <summary>A tk2dButton: it must be enabled, then its message goes by name.</summary>
-        public static void Press(string button, string message, object value = null)
+        /// <summary>A tk2dButton aimed at the script: it must be enabled, then its message goes by name.</summary>
+        public static void Press(Component script, string button, string message, object value = null)
         {
             Assert.True(Find(button).GetComponent<tk2dButton>().enabled, button + " is disabled");
-            if (value == null)
-            {
-                Find(button).SendMessage(message);
-            }
-            else
-            {
-                Find(button).SendMessage(message, value);
-            }
+            Send(script, message, value);
         }
 
         /// <summary>A UI Button wired to the script's handler: it must be enabled, then the handler runs.</summary>
         public static void Click(Component script, string button, string handler, object value = null)
         {
             Assert.True(Find(button).GetComponent<Button>().enabled, button + " is disabled");
+            Send(script, handler, value);
+        }
+
+        static void Send(Component script, string message, object value)
+        {
             if (value == null)
             {
-                script.SendMessage(handler);
+                script.SendMessage(message);
             }
             else
             {
-                script.SendMessage(handler, value);
+                script.SendMessage(message, value);
             }
         }
 

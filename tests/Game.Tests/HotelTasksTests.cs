@@ -11,12 +11,6 @@ namespace Game.Tests
     public class HotelTasksTests : Host
     {
         /// <summary>A tk2dButton whose target is the scene script: it must be enabled, then its message goes there.</summary>
-        static void Press(Component script, string button, string handler)
-        {
-            Assert.True(Find(button).GetComponent<tk2dButton>().enabled, button + " is disabled");
-            script.SendMessage(handler);
-        }
-
         /// <summary>A drop target: a trigger box at (x, y).</summary>
         static GameObject Spot(string name, float x, float y, string tag = "Untagged", bool on = true)
         {

@@ -12,19 +12,6 @@ namespace Game.Tests
     public class HotelTests : Host
     {
         /// <summary>A tk2dButton: it must be enabled, then its message goes to its target, the scene script.</summary>
-        static void Tk(Component script, string button, string message, object value = null)
-        {
-            Assert.True(Find(button).GetComponent<tk2dButton>().enabled, button + " is disabled");
-            if (value == null)
-            {
-                script.SendMessage(message);
-            }
-            else
-            {
-                script.SendMessage(message, value);
-            }
-        }
-
         static GameObject Put(string name, float x, float y, bool trigger = false)
         {
             GameObject go = GameObject.Find(name) ?? Obj(name);
@@ -125,7 +112,7 @@ namespace Game.Tests
                 }
                 SelectionScene_HOTEL_Cleaning s = Board();
                 Assert.True(done > 0 || Player.RunUntil(() => Shown("Indication"), 9f));
-                Tk(s, "task", "Order_Display");
+                Press(s, "task", "Order_Display");
                 Assert.True(Player.RunUntil(() => Shown(done == 0 ? "Receiption_Text" : "Making_Text"), 6f));
                 for (int i = 0; i < 6; i++)
                 {
@@ -134,7 +121,7 @@ namespace Game.Tests
                 }
                 Assert.True(At("Home_Btn", 0, -6));
                 ParticleSystem effect = Find("particles_set_1").GetComponent<ParticleSystem>();
-                Tk(s, Pairs[done], done == 0 ? "Garden_Scene" : "Kitchen_Clean_Scene");
+                Press(s, Pairs[done], done == 0 ? "Garden_Scene" : "Kitchen_Clean_Scene");
                 Loads(12 + done / 4);
                 Assert.True(effect.isPlaying);
             }
@@ -145,7 +132,7 @@ namespace Game.Tests
             }
             SelectionScene_HOTEL_Cleaning board = Board();
             Assert.True(Player.RunUntil(() => At("Home_Btn", 0, -1.99f), 3f));
-            Tk(board, "Home_Btn", "Home_Btn");
+            Press(board, "Home_Btn", "Home_Btn");
             Loads(30);
             Assert.DoesNotContain(Done, PlayerPrefs.HasKey);
         }
@@ -189,11 +176,11 @@ namespace Game.Tests
             for (int i = 0; i < 4; i++)
             {
                 Assert.False(At(buttons[i + 1], 3.83f, 0.6f));
-                Tk(s, buttons[i], buttons[i]);
+                Press(s, buttons[i], buttons[i]);
                 Assert.True(Player.RunUntil(() => At(buttons[i + 1], 3.83f, 0.6f), 1.5f));
                 Assert.True(Shown(shows[i]));
             }
-            Tk(s, "next", "Next_Btn");
+            Press(s, "next", "Next_Btn");
             Loads(11, "scene_1", "garden");
         }
 
@@ -267,7 +254,7 @@ namespace Game.Tests
             }
             Assert.True(Player.RunUntil(() => At("Buttons", 0, 0) && At("Dustabin", 0, -2), 2f));
 
-            Tk(s, "Cleaning_btn", "Cleaning_Btn");
+            Press(s, "Cleaning_btn", "Cleaning_Btn");
             Assert.True(Player.RunUntil(() => At("Cleaning_tool", 3.6f, -1.5f), 2f));
             foreach (string dirt in new[] { "dust", "mud" })
             {
@@ -279,7 +266,7 @@ namespace Game.Tests
                 Assert.True(Faded(dirt), dirt + " never faded");
             }
             Assert.True(Player.RunUntil(() => At("next", 0, -2.41f) && At("Cleaning_tool", 6.7f, -1.5f), 1.5f));
-            Tk(s, "next", "Next_Btn");
+            Press(s, "next", "Next_Btn");
             Loads(11, "scene_2", "receiption");
         }
 
@@ -326,15 +313,15 @@ namespace Game.Tests
             }
             Assert.True(Player.RunUntil(() => At("Poll_Grid", 4.14f, 0) && At("Basket", 0, -6), 4f));
 
-            Tk(s, "Ring_Btn (3)", "Ring_Btn", 3);
+            Press(s, "Ring_Btn (3)", "Ring_Btn", 3);
             Assert.True(Player.RunUntil(() => At("Ok_Btn", 2.59f, -2.51f), 1.5f));
             Assert.True(Shown("Ring_1"));
             Assert.Same(rings[2], Find("Ring_1").GetComponent<SpriteRenderer>().sprite);
-            Tk(s, "Ok_Btn", "Ok_Btn");
+            Press(s, "Ok_Btn", "Ok_Btn");
             Assert.True(Player.RunUntil(() => At("Juice_Grid", 4.1f, 0) && At("Poll_Grid", 7, 0), 1.5f));
             foreach (int n in new[] { 2, 4 })
             {
-                Tk(s, "Juice_Btn (" + n + ")", "Juice_Btn", n);
+                Press(s, "Juice_Btn (" + n + ")", "Juice_Btn", n);
                 Player.Run(0.15f);
                 for (int i = 1; i <= 4; i++)
                 {
@@ -342,7 +329,7 @@ namespace Game.Tests
                 }
             }
             Assert.True(Player.RunUntil(() => At("next", 2.59f, -2.51f), 1.5f));
-            Tk(s, "next", "Next_Btn");
+            Press(s, "next", "Next_Btn");
             Loads(11, "scene_3", "pool");
         }
     }

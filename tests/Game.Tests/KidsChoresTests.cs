@@ -28,12 +28,6 @@ namespace Game.Tests
         }
 
         /// <summary>A tk2dButton wired to the scene's manager: it must be enabled, then the manager gets the message.</summary>
-        static void Push(Component script, string button, string message)
-        {
-            Assert.True(Enabled(button), button + " is disabled");
-            script.SendMessage(message);
-        }
-
         static BoxCollider Box(string name)
         {
             return Find(name).GetComponent<BoxCollider>();
@@ -73,7 +67,7 @@ namespace Game.Tests
             Assert.Null(fish.GetComponent<Drag1>());
             Assert.True(Player.RunUntil(() => Near(Find("homebutton").transform.position.y, -2.43f), 10f));
             Assert.True(Near(Find("boy").transform.position.x, 5.9f));
-            Push(s, "homebutton", "next1");
+            Press(s, "homebutton", "next1");
             Assert.True(Player.RunUntil(() => Active == "selection", 1.5f));
         }
 
@@ -106,7 +100,7 @@ namespace Game.Tests
             Player.Frame();
             for (int i = 0; i < 3; i++)
             {
-                Push(s, tabs[i], opens[i]);
+                Press(s, tabs[i], opens[i]);
                 for (int j = 0; j < 3; j++)
                 {
                     Assert.Equal(i != j, Enabled(tabs[j]));
@@ -128,7 +122,7 @@ namespace Game.Tests
                     }
                 }
             }
-            Push(s, "next", "next1");
+            Press(s, "next", "next1");
             Player.Run(0.9f);
             Assert.Equal("scene6_dressup", Active);
             Assert.True(Player.RunUntil(() => Active == "dry_scene", 0.3f));

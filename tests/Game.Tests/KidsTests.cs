@@ -26,12 +26,6 @@ namespace Game.Tests
         }
 
         /// <summary>A tk2dButton wired to the script's object: it must be enabled, then its message goes there.</summary>
-        static void Push(Component script, string button, string message)
-        {
-            Assert.True(Enabled(button), button + " is disabled");
-            script.SendMessage(message);
-        }
-
         static GameObject Item(string name, float x, float y, string tag)
         {
             GameObject go = Obj(name, x, y);
@@ -59,12 +53,12 @@ namespace Game.Tests
                 Player.Frame();
                 if (i == 7)
                 {
-                    Push(s, "next", "next111");
+                    Press(s, "next", "next111");
                     Player.Frame();
                     AssertLS(30);
                     break;
                 }
-                Push(s, "s" + i, "s" + i + i);
+                Press(s, "s" + i, "s" + i + i);
                 Assert.False(Enabled("s" + i));
                 Assert.True(Shown("tick" + i));
                 Player.Run(0.2f);
@@ -113,7 +107,7 @@ namespace Game.Tests
             {
                 string b = BuildSteps[i];
                 Assert.True(Player.RunUntil(() => Ready(b), 12f), b + " never came");
-                Push(s, b, BuildSteps[i + 1]);
+                Press(s, b, BuildSteps[i + 1]);
                 Assert.False(Enabled(b), b + " stays enabled after its step");
                 if (i + 2 < BuildSteps.Length)
                 {
@@ -126,7 +120,7 @@ namespace Game.Tests
             }
             Assert.True(Shown("truck-pipe"));
             Assert.True(Player.RunUntil(() => Ready("next"), 5f));
-            Push(s, "next", "next1");
+            Press(s, "next", "next1");
             Player.Frame();
             Assert.Equal("LoadingScene", Active);
         }
@@ -172,7 +166,7 @@ namespace Game.Tests
             Assert.False(milk.GetComponent<BoxCollider>().enabled);
             Assert.True(Player.RunUntil(() => Near(Find("nextbutton").transform.position.y, -2.43f), 5f));
             Assert.True(Player.RunUntil(() => Near(milk.transform.localPosition.x, 0.24f) && Near(milk.transform.localPosition.y, 0.36f), 5f));
-            Push(s, "nextbutton", "next1");
+            Press(s, "nextbutton", "next1");
             Assert.False(Enabled("nextbutton"));
             Assert.True(Player.RunUntil(() => Active == next, 6f));
         }
@@ -234,7 +228,7 @@ namespace Game.Tests
                 bool called = Player.RunUntil(() => Near(Find("nextbutton").transform.position.y, -2.43f), 3f);
                 Assert.Equal(i == 1, called);
             }
-            Push(s, "nextbutton", "next1");
+            Press(s, "nextbutton", "next1");
             Assert.True(Player.RunUntil(() => Active == "kitchen_scene", 1.5f));
         }
     }

@@ -22,20 +22,6 @@ namespace Game.Tests
             bar.AddComponent<loading>();
         }
 
-        /// <summary>A tk2dButton wired to the script: it must be enabled, then its message goes to the script.</summary>
-        static void Tk(Component script, string button, string message, object value = null)
-        {
-            Assert.True(Find(button).GetComponent<tk2dButton>().enabled, button + " is disabled");
-            if (value == null)
-            {
-                script.SendMessage(message);
-            }
-            else
-            {
-                script.SendMessage(message, value);
-            }
-        }
-
         static GameObject Hidden(string name, GameObject parent = null)
         {
             GameObject go = Obj(name, parent);
@@ -99,11 +85,11 @@ namespace Game.Tests
                 menu = Script<mainscene>();
             });
             Player.Frames(5);
-            Tk(menu, "rateus", "rateus1");
-            Tk(menu, "moregames", "moregames1");
+            Press(menu, "rateus", "rateus1");
+            Press(menu, "moregames", "moregames1");
             Player.Run(0.6f);
             Assert.Equal(new[] { "http://itunes.com/apps/examplestudio/houseroomcleaninggames", "http://itunes.com/apps/examplestudio" }, Player.OpenedUrls);
-            Tk(menu, "play", "play1");
+            Press(menu, "play", "play1");
             Assert.True(Find("hit1").GetComponent<ParticleSystem>().isPlaying);
             Player.Run(0.4f);
             Assert.Equal("MainScene", Active());
@@ -299,14 +285,14 @@ namespace Game.Tests
             Player.Run(1.1f);
             Player.Release(KeyCode.Escape);
             Assert.Equal(new Vector3(1, 1, 1), exit.transform.localScale);
-            Tk(back, "No", "No_Btn");
+            Press(back, "No", "No_Btn");
             Player.Run(0.6f);
             Assert.Equal(new Vector3(0, 0, 1), exit.transform.localScale);
-            Tk(back, "Yes", "Yes_Btn");
-            Tk(back, "rate", "rate");
+            Press(back, "Yes", "Yes_Btn");
+            Press(back, "rate", "rate");
             Assert.True(Player.QuitAsked);
             Assert.Single(Player.OpenedUrls);
-            Tk(back, "back", "back");
+            Press(back, "back", "back");
             Player.Frame();
             Assert.Equal("Main", Active());
         }
@@ -339,14 +325,14 @@ namespace Game.Tests
                     ? new[] { "ShowPopUp", "ShowRatePopUp", "ShowVidoeNotPopUp", "ShowEnternetPopUp" }
                     : new[] { "HidePopUp", "HideRatePopUp", "HideVideoNotPopUp", "HideNotEnternetPopUp" })
                 {
-                    Tk(h, "ExitPopUps", m);
+                    Press(h, "ExitPopUps", m);
                 }
                 Player.Run(0.9f);
                 Assert.All(popups, n => Assert.Equal(new Vector3(scale, scale, 1), Find(n).transform.localScale));
             }
-            Tk(h, "yes", "OnClickYesBtn");
+            Press(h, "yes", "OnClickYesBtn");
             Assert.True(Player.QuitAsked);
-            Tk(h, "rate", "RateUs");
+            Press(h, "rate", "RateUs");
             Assert.Single(Player.OpenedUrls);
             Player.Frame();
             Assert.Equal("LoadingScene", Active());
@@ -372,7 +358,7 @@ namespace Game.Tests
             });
             Player.Run(1f);
             Assert.InRange(mask.transform.localScale.x, 0.4f, 0.6f);
-            Tk(h, "reward_btn", "reward_the_user");
+            Press(h, "reward_btn", "reward_the_user");
             Assert.False(h.reward_btn.GetComponent<tk2dButton>().enabled);
             Player.Run(0.5f);
             Assert.True(mask.transform.localScale.x > 0.95f);
@@ -382,7 +368,7 @@ namespace Game.Tests
             Assert.True(Player.RunUntil(() => h.dialogue_box.activeSelf, 0.4f));
             Assert.Equal(0f, mask.transform.localScale.x);
             Assert.Equal(0f, Time.timeScale);
-            Tk(h, "replay", "replay");
+            Press(h, "replay", "replay");
             Player.Frame();
             Assert.Equal(1f, Time.timeScale);
             Assert.Equal(new[] { "level", "level" }, Player.LoadedScenes);
