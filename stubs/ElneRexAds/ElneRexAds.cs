@@ -1,6 +1,5 @@
-// Stand-in for the ElneRex ad service: shows no ad, logs each request with Debug.Log and records
-// it in Requests so a host can read it.
-using System.Collections.Generic;
+// Stand-in for the ElneRex ad service: shows no ad and logs each request with Debug.Log, where a
+// host can read it in Player.Log.
 using UnityEngine;
 
 public class ElneRexAds
@@ -13,8 +12,6 @@ public class ElneRexAds
         TopCcenter,
         BottomCenter
     }
-
-    public static readonly List<string> Requests = new List<string>();
 
     public static void ShowBanner(BannerPosition position)
     {
@@ -38,7 +35,6 @@ public class ElneRexAds
 
     static void Record(string request)
     {
-        Requests.Add(request);
         Debug.Log("ElneRexAds: " + request);
     }
 }

@@ -9,8 +9,6 @@ namespace UnityEngine
 {
     public class Sprite : Object { }
 
-    public class AudioClip : Object { }
-
     public class Material : Object
     {
         readonly Dictionary<string, Vector4> vectors = new Dictionary<string, Vector4>();
@@ -38,12 +36,6 @@ namespace UnityEngine
         public Material sharedMaterial;
         public int sortingOrder;
         public string sortingLayerName = "Default";
-
-        public Material material
-        {
-            get { return sharedMaterial; }
-            set { sharedMaterial = value; }
-        }
     }
 
     public class SpriteRenderer : Renderer
@@ -51,20 +43,13 @@ namespace UnityEngine
         public Sprite sprite;
         public Color color = Color.white;
         public bool flipX;
-        public bool flipY;
     }
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
-        public float volume = 1f;
-        public bool loop;
-        public bool mute;
-
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
-        public void Pause() { isPlaying = false; }
     }
 
     public class ParticleSystem : Component
@@ -91,7 +76,6 @@ namespace UnityEngine
     public class BoxCollider : Collider
     {
         public Vector3 size = Vector3.one;
-        public Vector3 center;
     }
 
     public struct Bounds
@@ -118,7 +102,6 @@ namespace UnityEngine
     {
         float? aspectSet;
         public float orthographicSize = 5f;
-        public bool orthographic = true;
 
         public float aspect
         {

@@ -18,8 +18,6 @@ namespace UnityEngine
             this.y = y;
         }
 
-        public static Vector2 zero { get { return new Vector2(0, 0); } }
-
         public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
         public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
@@ -60,10 +58,6 @@ namespace UnityEngine
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
         {
             t = Mathf.Clamp01(t);
-            return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
-        }
-        public static Vector3 LerpUnclamped(Vector3 a, Vector3 b, float t)
-        {
             return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
         }
         public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
@@ -118,8 +112,6 @@ namespace UnityEngine
             this.z = z;
             this.w = w;
         }
-
-        public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
 
         public static Quaternion AngleAxis(float angle, Vector3 axis)
         {
@@ -181,8 +173,6 @@ namespace UnityEngine
         public Color(float r, float g, float b) : this(r, g, b, 1) { }
 
         public static Color white { get { return new Color(1, 1, 1, 1); } }
-        public static Color black { get { return new Color(0, 0, 0, 1); } }
-        public static Color clear { get { return new Color(0, 0, 0, 0); } }
 
         public static bool operator ==(Color p, Color q) { return p.r == q.r && p.g == q.g && p.b == q.b && p.a == q.a; }
         public static bool operator !=(Color p, Color q) { return !(p == q); }
@@ -200,20 +190,14 @@ namespace UnityEngine
         public static float Repeat(float t, float length) { return t - (float)Math.Floor(t / length) * length; }
         public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
         public static float Clamp01(float v) { return Clamp(v, 0, 1); }
-        public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
         public static float DeltaAngle(float current, float target)
         {
             float d = Repeat(target - current, 360);
             return d > 180 ? d - 360 : d;
         }
         public static float Abs(float v) { return Math.Abs(v); }
-        public static float Min(float a, float b) { return Math.Min(a, b); }
-        public static float Max(float a, float b) { return Math.Max(a, b); }
-        public static float Sin(float v) { return (float)Math.Sin(v); }
         public static float Cos(float v) { return (float)Math.Cos(v); }
         public static float Pow(float v, float p) { return (float)Math.Pow(v, p); }
-        public static float Sqrt(float v) { return (float)Math.Sqrt(v); }
-        public static bool Approximately(float a, float b) { return Math.Abs(a - b) < 1e-5f; }
     }
 
     public static class Random
@@ -225,7 +209,5 @@ namespace UnityEngine
 
         /// <summary>A float from min to max, both included.</summary>
         public static float Range(float min, float max) { return min + (float)source.NextDouble() * (max - min); }
-
-        public static float value { get { return (float)source.NextDouble(); } }
     }
 }

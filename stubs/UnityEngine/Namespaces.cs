@@ -73,21 +73,14 @@ namespace UnityEngine.SceneManagement
 
 namespace UnityEngine.UI
 {
-    public class Button : MonoBehaviour
-    {
-        public bool interactable = true;
-    }
+    public class Button : MonoBehaviour { }
+
 
     public class Image : MonoBehaviour
     {
         public Sprite sprite;
         public Color color = Color.white;
         public float fillAmount = 1f;
-    }
-
-    public class Text : MonoBehaviour
-    {
-        public string text = "";
     }
 }
 

@@ -131,7 +131,6 @@ namespace UnityEngine
         internal bool prefab;
 
         public string tag = "Untagged";
-        public int layer;
 
         public GameObject() : this("New Game Object") { }
 
@@ -345,11 +344,6 @@ namespace UnityEngine
             return World.Find(GetType(), methodName, 0).Invoke(this, null) is IEnumerator e ? StartCoroutine(e) : null;
         }
 
-        public void StopAllCoroutines()
-        {
-            World.StopCoroutines(this);
-        }
-
         public void Invoke(string methodName, float time)
         {
             World.invokes.Add(new KeyValuePair<MonoBehaviour, KeyValuePair<string, float>>(
@@ -431,12 +425,6 @@ namespace UnityEngine
             set { eulerAngles = value.eulerAngles; }
         }
 
-        public Quaternion localRotation
-        {
-            get { return Quaternion.Euler(localEuler); }
-            set { localEuler = value.eulerAngles; }
-        }
-
         public Vector3 forward { get { return rotation * Vector3.forward; } }
 
         /// <summary>Setting the parent keeps the world position, scale and rotation.</summary>
@@ -478,11 +466,6 @@ namespace UnityEngine
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
 
-        public Transform Find(string n)
-        {
-            return children.FirstOrDefault(c => c.name == n);
-        }
-
         public IEnumerator GetEnumerator()
         {
             return children.ToList().GetEnumerator();
@@ -512,22 +495,4 @@ namespace UnityEngine
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ExecuteInEditMode : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class SerializeField : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class HideInInspector : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class HeaderAttribute : Attribute
-    {
-        public HeaderAttribute(string header) { }
-    }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class RangeAttribute : Attribute
-    {
-        public RangeAttribute(float min, float max) { }
-    }
 }

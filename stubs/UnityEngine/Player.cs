@@ -34,7 +34,6 @@ namespace UnityEngine
             Time.timeScale = 1f;
             Time.time = 0f;
             Time.deltaTime = 0f;
-            Time.realtimeSinceStartup = 0f;
             Time.frameCount = 0;
             Cursor.visible = true;
             Random.source = new System.Random(1);

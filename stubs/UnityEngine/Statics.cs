@@ -12,7 +12,6 @@ namespace UnityEngine
     {
         public static float deltaTime { get; internal set; }
         public static float time { get; internal set; }
-        public static float realtimeSinceStartup { get; internal set; }
         public static int frameCount { get; internal set; }
         public static float timeScale = 1f;
     }
@@ -30,21 +29,13 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { values[key] = value; }
         public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue) { return values.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
-        public static void SetString(string key, string value) { values[key] = value; }
-        public static string GetString(string key) { return values.TryGetValue(key, out object v) && v is string s ? s : ""; }
         public static bool HasKey(string key) { return values.ContainsKey(key); }
-        public static void DeleteKey(string key) { values.Remove(key); }
         public static void DeleteAll() { values.Clear(); }
-        public static void Save() { }
     }
 
     public enum KeyCode
     {
-        None = 0,
-        Escape = 27,
-        Space = 32,
-        Return = 13,
-        Mouse0 = 323
+        Escape = 27
     }
 
     public static class Input
@@ -75,7 +66,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Player.Log.Add(message == null ? "Null" : message.ToString()); }
-        public static void LogWarning(object message) { Log(message); }
         public static void LogError(object message) { Log("Error: " + message); }
     }
 
@@ -86,6 +76,5 @@ namespace UnityEngine
         public static void LoadLevel(string name) { SceneManager.LoadScene(name); }
         public static void LoadLevel(int index) { SceneManager.LoadScene(index); }
         public static int loadedLevel { get { return SceneManager.GetActiveScene().buildIndex; } }
-        public static string loadedLevelName { get { return SceneManager.GetActiveScene().name; } }
     }
 }

@@ -261,7 +261,6 @@ namespace UnityEngine
         {
             GameObject copy = new GameObject(source.name);
             copy.tag = source.tag;
-            copy.layer = source.layer;
             copy.SetActive(source.activeSelf);
             copy.transform.SetParent(parent, false);
             copy.transform.localPosition = source.transform.localPosition;
@@ -342,7 +341,7 @@ namespace UnityEngine
         static Bounds Box(BoxCollider b)
         {
             Vector3 s = Vector3.Scale(b.size, b.transform.lossyScale);
-            return new Bounds(b.transform.position + Vector3.Scale(b.center, b.transform.lossyScale), s);
+            return new Bounds(b.transform.position, s);
         }
 
         /// <summary>OnTriggerEnter on both sides when two enabled boxes, one a trigger, begin to overlap.</summary>
@@ -403,7 +402,6 @@ namespace UnityEngine
             Time.frameCount++;
             Time.deltaTime = step * Time.timeScale;
             Time.time += Time.deltaTime;
-            Time.realtimeSinceStartup += step;
             WakeAll();
             foreach (MonoBehaviour mb in Behaviours())
             {

@@ -12,15 +12,7 @@ public class iTween : MonoBehaviour
     {
         linear,
         spring,
-        easeInQuad,
-        easeOutQuad,
-        easeInOutQuad,
-        easeInSine,
-        easeOutSine,
-        easeInOutSine,
-        easeInExpo,
         easeOutExpo,
-        easeInOutExpo,
         easeInBounce,
         easeOutBounce,
         easeInOutBounce
@@ -470,24 +462,8 @@ public class iTween : MonoBehaviour
             case EaseType.spring:
                 // Damped swing that passes the target once and settles on it at t = 1.
                 return t >= 1f ? 1f : 1f - Mathf.Cos(t * Mathf.PI * 2.5f) * Mathf.Pow(2.71828f, -5f * t);
-            case EaseType.easeInQuad:
-                return t * t;
-            case EaseType.easeOutQuad:
-                return t * (2f - t);
-            case EaseType.easeInOutQuad:
-                return t < 0.5f ? 2f * t * t : 1f - 2f * (1f - t) * (1f - t);
-            case EaseType.easeInSine:
-                return 1f - Mathf.Cos(t * Mathf.PI / 2f);
-            case EaseType.easeOutSine:
-                return Mathf.Sin(t * Mathf.PI / 2f);
-            case EaseType.easeInOutSine:
-                return (1f - Mathf.Cos(t * Mathf.PI)) / 2f;
-            case EaseType.easeInExpo:
-                return t <= 0f ? 0f : Mathf.Pow(2f, 10f * (t - 1f));
             case EaseType.easeOutExpo:
                 return t >= 1f ? 1f : 1f - Mathf.Pow(2f, -10f * t);
-            case EaseType.easeInOutExpo:
-                return t < 0.5f ? Ease(EaseType.easeInExpo, 2f * t) / 2f : 0.5f + Ease(EaseType.easeOutExpo, 2f * t - 1f) / 2f;
             case EaseType.easeInBounce:
                 return 1f - BounceOut(1f - t);
             case EaseType.easeOutBounce:

@@ -281,7 +281,7 @@ namespace Game.Tests
             {
                 Vector3 p = Camera.main.ScreenToWorldPoint(Input.mousePosition);
                 Vector3 o = cur.transform.position;
-                gap = Mathf.Max(gap, Mathf.Abs(o.x - p.x) + Mathf.Abs(o.y - p.y));
+                gap = System.Math.Max(gap, Mathf.Abs(o.x - p.x) + Mathf.Abs(o.y - p.y));
                 moves++;
             };
             Scene("drag", () =>

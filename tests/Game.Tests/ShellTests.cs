@@ -13,7 +13,7 @@ namespace Game.Tests
     public class ShellTests : Host
     {
         /// <summary>The LoadingScene scene: its bar and the loading script; SceneNumber is loaded once the bar is full.</summary>
-        public static void LoadingSceneObjects()
+        internal static void LoadingSceneObjects()
         {
             GameObject canvas = new GameObject("Canvas");
             canvas.AddComponent<LoadingScene>();
