@@ -11,7 +11,6 @@ namespace Game.Tests
 {
     public class DressUpTests : Host
     {
-        /// <summary>A tk2dButton wired to the scene's manager: it must be enabled, then the manager gets the message.</summary>
         static GameObject[] Row(string prefix, int count, bool active = true)
         {
             GameObject[] row = Enumerable.Range(1, count).Select(i => Obj(prefix + i)).ToArray();

@@ -10,7 +10,6 @@ namespace Game.Tests
 {
     public class HotelTasksTests : Host
     {
-        /// <summary>A tk2dButton whose target is the scene script: it must be enabled, then its message goes there.</summary>
         /// <summary>A drop target: a trigger box at (x, y).</summary>
         static GameObject Spot(string name, float x, float y, string tag = "Untagged", bool on = true)
         {

@@ -11,7 +11,6 @@ namespace Game.Tests
 {
     public class HotelTests : Host
     {
-        /// <summary>A tk2dButton: it must be enabled, then its message goes to its target, the scene script.</summary>
         static GameObject Put(string name, float x, float y, bool trigger = false)
         {
             GameObject go = GameObject.Find(name) ?? Obj(name);
@@ -102,8 +101,11 @@ namespace Game.Tests
         [Fact]
         public void D1_TaskBoardShowsTodaysPairTicksTheDoneOnesAndHomeClearsProgress()
         {
-            foreach (int done in new[] { 0, 4 })
+            string[] tasks = { "Garden_Scene", "Reception_Scene", "Pool_Scene", "Room_Scene", "Kitchen_Clean_Scene", "Kitchen_Making_Scene" };
+            int[] scenes = { 12, 17, 15, 16, 13, 14 };
+            for (int i = 0; i < 6; i++)
             {
+                int done = i / 2 * 2;
                 PlayerPrefs.DeleteAll();
                 for (int k = 0; k < done; k++)
                 {
@@ -113,18 +115,21 @@ namespace Game.Tests
                 SelectionScene_HOTEL_Cleaning s = Board();
                 Assert.True(done > 0 || Player.RunUntil(() => Shown("Indication"), 9f));
                 Press(s, "task", "Order_Display");
-                Assert.True(Player.RunUntil(() => Shown(done == 0 ? "Receiption_Text" : "Making_Text"), 6f));
-                for (int i = 0; i < 6; i++)
+                Assert.True(Player.RunUntil(() => Shown(new[] { "Receiption_Text", "Room_Text", "Making_Text" }[done / 2]), 6f));
+                for (int j = 0; j < 6; j++)
                 {
-                    Assert.True((i / 2 == done / 2) == ((GameObject)s.GetType().GetField(Pairs[i]).GetValue(s)).activeSelf, Pairs[i]);
-                    Assert.True((i < done) == ((GameObject)s.GetType().GetField("Ok_" + Done[i]).GetValue(s)).activeSelf, Done[i]);
+                    Assert.True((j / 2 == done / 2) == ((GameObject)s.GetType().GetField(Pairs[j]).GetValue(s)).activeSelf, Pairs[j]);
+                    Assert.True((j < done) == ((GameObject)s.GetType().GetField("Ok_" + Done[j]).GetValue(s)).activeSelf, Done[j]);
                 }
                 Assert.True(At("Home_Btn", 0, -6));
                 ParticleSystem effect = Find("particles_set_1").GetComponent<ParticleSystem>();
-                Press(s, Pairs[done], done == 0 ? "Garden_Scene" : "Kitchen_Clean_Scene");
-                Loads(12 + done / 4);
+                Press(s, Pairs[i], tasks[i]);
+                Loads(scenes[i]);
                 Assert.True(effect.isPlaying);
             }
+
+            Board().Home_Btn_2();
+            Loads(30);
 
             foreach (string k in Done)
             {

@@ -27,7 +27,6 @@ namespace Game.Tests
             return Find(button).GetComponent<tk2dButton>().enabled;
         }
 
-        /// <summary>A tk2dButton wired to the scene's manager: it must be enabled, then the manager gets the message.</summary>
         static BoxCollider Box(string name)
         {
             return Find(name).GetComponent<BoxCollider>();

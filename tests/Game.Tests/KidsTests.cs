@@ -25,7 +25,6 @@ namespace Game.Tests
             return Mathf.Abs(a - b) < 0.01f;
         }
 
-        /// <summary>A tk2dButton wired to the script's object: it must be enabled, then its message goes there.</summary>
         static GameObject Item(string name, float x, float y, string tag)
         {
             GameObject go = Obj(name, x, y);

@@ -187,6 +187,9 @@ namespace Game.Tests
                 p.anim_sound = p.click_sound = p.GetComponent<AudioSource>();
                 p.particles = p.GetComponent<ParticleSystem>();
                 p.In_House_Game_links = new[] { "https://example.com/game1", "https://example.com/game2" };
+                p.Android_Rate_us_link = "https://example.com/rate";
+                p.Android_MoreGame_link = "https://example.com/more";
+                p.Android_Privacy_policy_link = "https://example.com/privacy";
             });
             Player.Frame();
             return p;
@@ -225,7 +228,21 @@ namespace Game.Tests
             Assert.True(p.rate_game.activeSelf && !p.exit_game.activeSelf);
             Assert.Equal(new Vector3(105, 105, 1), p.transform.localScale);
             Click(p, "game_link", "In_House_Advertisement", 2);
-            Assert.Equal(new[] { "https://example.com/game2" }, Player.OpenedUrls);
+            foreach (string link in new[] { "rate_btn_fun", "more_btn_fun", "privacy_btn_fun" })
+            {
+                Click(p, "game_link", link);
+            }
+            Assert.Equal(new[] { "game2", "rate", "more", "privacy" }.Select(n => "https://example.com/" + n), Player.OpenedUrls);
+            Click(p, "PopUp", "Clos_Panel");
+            Assert.Equal(new Vector3(0, 0, 1), p.transform.localScale);
+            Click(p, "PopUp", "exit_game_btn_fun");
+            Assert.True(Player.QuitAsked);
+            p = Escape(2);
+            Click(p, "PopUp", "no_btn");
+            Assert.True(p.transform.localScale == new Vector3(0, 0, 1) && !p.exit_game.activeSelf);
+            Click(p, "PopUp", "later_btn_fun");
+            Player.Frame();
+            Assert.Equal(2, SceneManager.GetActiveScene().buildIndex);
         }
 
         [Fact]
@@ -346,16 +363,17 @@ namespace Game.Tests
             Player.BuildScenes[5] = "level";
             Level_Failed_Handler h = null;
             GameObject mask = null;
-            Scene("level", () =>
+            System.Action<string> level = button => Scene("level", () =>
             {
                 mask = Obj("mask");
                 h = Script<Level_Failed_Handler>("LevelFailed");
                 h.mask = mask;
                 h.dialogue_box = Hidden("dialogue_box");
-                Obj("replay", h.dialogue_box);
+                Obj(button, h.dialogue_box);
                 h.reward_btn = Obj("reward_btn");
                 h.time_allowed = 2;
             });
+            level("replay");
             Player.Run(1f);
             Assert.InRange(mask.transform.localScale.x, 0.4f, 0.6f);
             Press(h, "reward_btn", "reward_the_user");
@@ -373,6 +391,15 @@ namespace Game.Tests
             Assert.Equal(1f, Time.timeScale);
             Assert.Equal(new[] { "level", "level" }, Player.LoadedScenes);
             Assert.Equal(5, SceneManager.GetActiveScene().buildIndex);
+            foreach (string[] leave in new[] { new[] { "home_btn", "Main" }, new[] { "selection_btn", "SelectionScene" } })
+            {
+                level(leave[0]);
+                Assert.True(Player.RunUntil(() => h.dialogue_box.activeSelf, 2.2f));
+                Press(h, leave[0], leave[0]);
+                Player.Frame();
+                Assert.Equal(1f, Time.timeScale);
+                Assert.Equal(leave[1], Active());
+            }
         }
 
         [Fact]
