@@ -243,16 +243,7 @@ namespace UnityEngine
 
         void Send(string methodName, bool withValue, object value)
         {
-            if (!activeInHierarchy)
-            {
-                return;
-            }
-            bool found = false;
-            foreach (MonoBehaviour mb in GetComponents<MonoBehaviour>())
-            {
-                found |= World.Call(mb, methodName, withValue, value, true);
-            }
-            if (!found)
+            if (activeInHierarchy && !World.Broadcast(this, methodName, withValue, value, true))
             {
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
             }

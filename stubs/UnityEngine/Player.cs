@@ -127,13 +127,7 @@ namespace UnityEngine
 
         static void Mouse(GameObject go, string message)
         {
-            if (go && go.activeInHierarchy)
-            {
-                foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
-                {
-                    World.Call(mb, message, false, null, false);
-                }
-            }
+            World.Broadcast(go, message, false, null, false);
         }
 
         /// <summary>Presses and releases the pointer over an active object with an enabled

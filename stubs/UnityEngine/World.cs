@@ -381,14 +381,24 @@ namespace UnityEngine
 
         static void SendTrigger(Collider to, Collider other)
         {
-            if (!to || !other || !to.gameObject.activeInHierarchy)
+            if (to && other)
             {
-                return;
+                Broadcast(to.gameObject, "OnTriggerEnter", true, other, false);
             }
-            foreach (MonoBehaviour mb in to.gameObject.GetComponents<MonoBehaviour>())
+        }
+
+        /// <summary>Calls the message on every MonoBehaviour of an active object; true if one had it.</summary>
+        internal static bool Broadcast(GameObject go, string name, bool withValue, object value, bool orWithout)
+        {
+            bool found = false;
+            if (go && go.activeInHierarchy)
             {
-                Call(mb, "OnTriggerEnter", true, other, false);
+                foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+                {
+                    found |= Call(mb, name, withValue, value, orWithout);
+                }
             }
+            return found;
         }
 
         static List<MonoBehaviour> Behaviours()
@@ -405,7 +415,7 @@ namespace UnityEngine
             WakeAll();
             foreach (MonoBehaviour mb in Behaviours())
             {
-                if (!mb.started && mb.awoken && mb.enabled && mb.isActiveAndEnabled && !mb.destroyed)
+                if (!mb.started && mb.awoken && mb.isActiveAndEnabled && !mb.destroyed)
                 {
                     mb.started = true;
                     Call(mb, "Start", false, null, false);
