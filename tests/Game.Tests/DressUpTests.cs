@@ -150,7 +150,7 @@ namespace Game.Tests
 
             Press(s, "NextButton", "NextBtn");
             Player.Frame();
-            Assert.Equal("scene 4", SceneManager.GetActiveScene().name);
+            Assert.Equal("scene 4", Active);
         }
 
         [Fact]
@@ -212,7 +212,7 @@ namespace Game.Tests
             Assert.True(Player.RunUntil(() => Mathf.Abs(Find("NextButton").transform.position.x - 3.42f) < 0.01f, 5f));
 
             Press(s, "NextButton", "NextBtn");
-            Assert.True(Player.RunUntil(() => SceneManager.GetActiveScene().name == "LoadingScene", 0.5f));
+            Assert.True(Player.RunUntil(() => Active == "LoadingScene", 0.5f));
             AssertLS(32);
             Assert.Equal(-22f, Find("Uni").transform.position.x);
             Assert.Same(Find("Uni").transform, Find("unicorn").transform.parent);
@@ -254,8 +254,8 @@ namespace Game.Tests
 
             Press(s, "mainbtn", "mainbtn");
             Player.Run(0.9f);
-            Assert.Equal("last scene", SceneManager.GetActiveScene().name);
-            Assert.True(Player.RunUntil(() => SceneManager.GetActiveScene().name == "LoadingScene", 0.2f));
+            Assert.Equal("last scene", Active);
+            Assert.True(Player.RunUntil(() => Active == "LoadingScene", 0.2f));
             AssertLS(27);
             Assert.Same(unicorn, Find("unicorn").transform);
         }

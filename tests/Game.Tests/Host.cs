@@ -110,7 +110,7 @@ namespace Game.Tests
         /// <summary>A tk2dButton aimed at the script: it must be enabled, then its message goes by name.</summary>
         public static void Press(Component script, string button, string message, object value = null)
         {
-            Assert.True(Find(button).GetComponent<tk2dButton>().enabled, button + " is disabled");
+            Assert.True(Enabled(button), button + " is disabled");
             Send(script, message, value);
         }
 
@@ -133,11 +133,22 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>The named object's tk2dButton is enabled.</summary>
+        public static bool Enabled(string button)
+        {
+            return Find(button).GetComponent<tk2dButton>().enabled;
+        }
+
+        public static string Active
+        {
+            get { return SceneManager.GetActiveScene().name; }
+        }
+
         /// <summary>"LS n": LoadingScene.SceneNumber is n and the LoadingScene scene is loaded.</summary>
         public static void AssertLS(int n)
         {
             Assert.Equal(n, LoadingScene.SceneNumber);
-            Assert.Equal("LoadingScene", SceneManager.GetActiveScene().name);
+            Assert.Equal("LoadingScene", Active);
         }
 
         public static bool Shown(string name)

@@ -58,11 +58,6 @@ namespace Game.Tests
             return Mathf.Abs(p.x - x) < 0.01f && Mathf.Abs(p.y - y) < 0.01f;
         }
 
-        static bool On(string button)
-        {
-            return Find(button).GetComponent<tk2dButton>().enabled;
-        }
-
         static void Sprites(bool on, params string[] names)
         {
             foreach (string n in names)
@@ -233,7 +228,7 @@ namespace Game.Tests
             Rub(broom, mud);
             Wait(() => At("Grid", 4.21f, -0.6f));
             Press(s, "Shower_Btn", "Shower_Btn");
-            Wait(() => On("Cloth_Btn"));
+            Wait(() => Enabled("Cloth_Btn"));
             Press(s, "Cloth_Btn", "Cloth_Btn");
             Wait(() => At("Cloth_T", 1.76f, -2.16f));
             foreach (GameObject d in dusts)
@@ -243,16 +238,16 @@ namespace Game.Tests
             Wait(() => At("next", 3.22f, -2.4f));
             Press(s, "next", "Next_Btn");
             Wait(() => At("tk2dCamera", 9.6f, 0));
-            Assert.False(On("Mixture_Btn"));
+            Assert.False(Enabled("Mixture_Btn"));
             Drop(liquid, drop);
             Wait(() => sponge.GetComponent<Drag>() != null, 15f);
             Assert.True(Shown("drop_1") && Shown("drop_2"));
             // The first spot wiped runs the code's shared count up through 59, which brings the button.
             Rub(sponge, spots[0]);
-            Wait(() => On("Mixture_Btn"));
+            Wait(() => Enabled("Mixture_Btn"));
             Press(s, "Mixture_Btn", "Mixture_Btn");
             Player.Run(0.2f);
-            Wait(() => On("Mixture_Btn"));
+            Wait(() => Enabled("Mixture_Btn"));
             Assert.False(Shown("drop (0)"));
             Press(s, "Mixture_Btn", "Mixture_Btn");
             Wait(() => pots[4].GetComponent<Drag>() != null);
@@ -318,11 +313,11 @@ namespace Game.Tests
             Assert.True(bun.activeSelf && s.Plate_Burger.activeSelf && stove.activeInHierarchy);
             Drop(oil, stove);
             Wait(() => At("plate_simple", -3.23f, -1.21f));
-            Assert.False(On("on"));
+            Assert.False(Enabled("on"));
             Drop(beef, stove);
-            Assert.True(On("on") && Shown("beef_simple_stove") && !beef.GetComponent<SpriteRenderer>().enabled);
+            Assert.True(Enabled("on") && Shown("beef_simple_stove") && !beef.GetComponent<SpriteRenderer>().enabled);
             Press(s, "on", "Stove_On");
-            Wait(() => On("off"));
+            Wait(() => Enabled("off"));
             Assert.True(Shown("beef_ready_stove") && !Shown("beef_simple_stove"));
             Press(s, "off", "Stove_Off");
             Wait(() => At("Ready_Items", 0, 0));
@@ -339,11 +334,11 @@ namespace Game.Tests
             Wait(() => At("tk2dCamera", 9.6f, 0));
             for (int i = 0; i < 4; i++)
             {
-                Assert.False(On("liver"));
+                Assert.False(Enabled("liver"));
                 Drop(Find(tastes[i] + "_cup"), machine);
                 Assert.True(Shown(tastes[i].ToLower() + "_m"));
             }
-            Assert.True(On("liver"));
+            Assert.True(Enabled("liver"));
             Press(s, "liver", "Lever_Btn");
             Wait(() => At("next", 9.79f, -2.01f));
             Press(s, "next", "Next_Btn");

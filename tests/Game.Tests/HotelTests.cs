@@ -40,7 +40,7 @@ namespace Game.Tests
 
         static void Loads(int n, params string[] keys)
         {
-            Assert.True(Player.RunUntil(() => SceneManager.GetActiveScene().name == "LoadingScene", 1f));
+            Assert.True(Player.RunUntil(() => Active == "LoadingScene", 1f));
             AssertLS(n);
             foreach (string k in keys)
             {

@@ -5,26 +5,15 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
 {
     public class KidsChoresTests : Host
     {
-        static string Active
-        {
-            get { return SceneManager.GetActiveScene().name; }
-        }
-
         static bool Near(float a, float b)
         {
             return Mathf.Abs(a - b) < 0.01f;
-        }
-
-        static bool Enabled(string button)
-        {
-            return Find(button).GetComponent<tk2dButton>().enabled;
         }
 
         static BoxCollider Box(string name)

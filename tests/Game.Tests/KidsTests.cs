@@ -3,23 +3,12 @@
  * collider_trolly, Scene4).
  */
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
 {
     public class KidsTests : Host
     {
-        static string Active
-        {
-            get { return SceneManager.GetActiveScene().name; }
-        }
-
-        static bool Enabled(string button)
-        {
-            return Find(button).GetComponent<tk2dButton>().enabled;
-        }
-
         static bool Near(float a, float b)
         {
             return Mathf.Abs(a - b) < 0.01f;

@@ -5,7 +5,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -13,11 +12,6 @@ namespace Game.Tests
 {
     public class RoomDecorationTests : Host
     {
-        static string Active
-        {
-            get { return SceneManager.GetActiveScene().name; }
-        }
-
         static T C<T>(string name)
         {
             return Obj(name).GetComponent<T>();

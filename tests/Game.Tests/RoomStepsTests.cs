@@ -136,7 +136,7 @@ namespace Game.Tests
             Assert.False(Field(room, "Cnvas").activeSelf || Field(room, "cmra").activeSelf);
             for (int i = 1; i <= items; i++)
             {
-                Assert.True(Find("item" + i).GetComponent<tk2dButton>().enabled, "item" + i);
+                Assert.True(Enabled("item" + i), "item" + i);
             }
         }
 

@@ -37,11 +37,6 @@ namespace Game.Tests
             }
         }
 
-        static string Active()
-        {
-            return SceneManager.GetActiveScene().name;
-        }
-
         [Fact]
         public void C1_SplashShowsItsLoaderFillsTheBarThenLoadsMainScene()
         {
@@ -61,8 +56,8 @@ namespace Game.Tests
             Assert.True(loader.activeSelf);
             Player.Frames(100);
             Assert.InRange(Find("bar").GetComponent<Image>().fillAmount, 0.4f, 0.6f);
-            Assert.Equal("Splash", Active());
-            Assert.True(Player.RunUntil(() => Active() == "MainScene", 3f));
+            Assert.Equal("Splash", Active);
+            Assert.True(Player.RunUntil(() => Active == "MainScene", 3f));
         }
 
         [Fact]
@@ -71,7 +66,7 @@ namespace Game.Tests
             LoadingScene.SceneNumber = 12;
             Scene("LoadingScene", LoadingSceneObjects);
             Player.Frames(100);
-            Assert.Equal("LoadingScene", SceneManager.GetActiveScene().name);
+            Assert.Equal("LoadingScene", Active);
             Assert.True(Player.RunUntil(() => SceneManager.GetActiveScene().buildIndex == 12, 5f));
         }
 
@@ -92,8 +87,8 @@ namespace Game.Tests
             Press(menu, "play", "play1");
             Assert.True(Find("hit1").GetComponent<ParticleSystem>().isPlaying);
             Player.Run(0.4f);
-            Assert.Equal("MainScene", Active());
-            Assert.True(Player.RunUntil(() => Active() == "LoadingScene", 0.2f));
+            Assert.Equal("MainScene", Active);
+            Assert.True(Player.RunUntil(() => Active == "LoadingScene", 0.2f));
             AssertLS(30);
             Find("bgsound");
             Assert.Null(GameObject.Find("play"));
@@ -128,7 +123,7 @@ namespace Game.Tests
             Assert.Equal(2, Player.OpenedUrls.Count(u => u.StartsWith("https://play.google.com/store/apps/")));
             Click(main, "next", "Next_Btn");
             Player.Frame();
-            Assert.Equal("SelectionScene", Active());
+            Assert.Equal("SelectionScene", Active);
         }
 
         [Fact]
@@ -218,7 +213,7 @@ namespace Game.Tests
             Assert.Equal(1, SceneManager.GetActiveScene().buildIndex);
             p = Popup(0);
             Assert.False(p.privacy_policy.activeSelf);
-            Assert.Equal("scene1", Active());
+            Assert.Equal("scene1", Active);
             p = Escape(2);
             Assert.True(p.exit_game.activeSelf && !p.rate_game.activeSelf);
             Assert.Equal(new Vector3(105, 106, 1), p.transform.localScale);
@@ -311,7 +306,7 @@ namespace Game.Tests
             Assert.Single(Player.OpenedUrls);
             Press(back, "back", "back");
             Player.Frame();
-            Assert.Equal("Main", Active());
+            Assert.Equal("Main", Active);
         }
 
         [Fact]
@@ -352,7 +347,7 @@ namespace Game.Tests
             Press(h, "rate", "RateUs");
             Assert.Single(Player.OpenedUrls);
             Player.Frame();
-            Assert.Equal("LoadingScene", Active());
+            Assert.Equal("LoadingScene", Active);
             Assert.Null(GameObject.Find("car_body"));
         }
 
@@ -398,7 +393,7 @@ namespace Game.Tests
                 Press(h, leave[0], leave[0]);
                 Player.Frame();
                 Assert.Equal(1f, Time.timeScale);
-                Assert.Equal(leave[1], Active());
+                Assert.Equal(leave[1], Active);
             }
         }
 
@@ -411,7 +406,7 @@ namespace Game.Tests
             {
                 SceneManager.LoadScene(next);
                 Player.Frame();
-                Assert.Equal(next, Active());
+                Assert.Equal(next, Active);
             }
             Find("bgsound");
         }
