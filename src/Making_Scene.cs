@@ -120,6 +120,6 @@ public class Making_Scene : MonoBehaviour {
 		PlayerPrefs.SetInt ("kitchen_making", 1);
 		ElneRexAds.Show_Interstatial ();
 		LoadingScene.SceneNumber = 11;
-		SceneManager.LoadScene ("LoadingScene");
+		SceneManager.LoadScene ("loadingScene");
 	}
 }

@@ -91,7 +91,7 @@ public class scene4manager : MonoBehaviour
     public void OnClickShoesBtn(int index)
     {
         GameObject.Find("bell1 (1)").GetComponent<AudioSource>().Play();
-        _GridsParentBtn[4].GetComponent<tk2dButton>().enabled = false;
+        _GridsParentBtn[5].GetComponent<tk2dButton>().enabled = false;
         _Shoes.sprite = _ShoeSprt[index - 1];
         Debug.Log("buttonmove");
         iTween.MoveTo(GameObject.Find("NextButton"), iTween.Hash("x", 3.42f, "easetype", iTween.EaseType.easeOutBounce, "speed", 3f));

@@ -49,8 +49,8 @@ namespace UnityEngine.SceneManagement
 
         public static void LoadScene(string sceneName)
         {
-            int index = Player.BuildScenes.IndexOf(sceneName);
-            World.pendingScene = new Scene(sceneName, index);
+            int index = Player.BuildScenes.FindIndex(n => string.Equals(n, sceneName, StringComparison.OrdinalIgnoreCase));
+            World.pendingScene = new Scene(index >= 0 ? Player.BuildScenes[index] : sceneName, index);
         }
 
         public static void LoadScene(string sceneName, LoadSceneMode mode)

@@ -207,6 +207,7 @@ namespace Game.Tests
                 Press(s, parts[i] + "Item", "OnClick" + parts[i] + "Btn", 1);
                 Assert.Same(looks[i][0], Find(parts[i]).GetComponent<SpriteRenderer>().sprite);
                 Assert.True(i == 0 || i == 5 || (On(i + 1) && !On(i)), "tab " + (i + 2) + " still locked");
+                Assert.True(i != 5 || !On(5), "the shoes tab stays open after a pick");
                 Assert.Equal(i == 2, s._OkBTn.activeSelf);
             }
             Assert.True(Player.RunUntil(() => Mathf.Abs(Find("NextButton").transform.position.x - 3.42f) < 0.01f, 5f));

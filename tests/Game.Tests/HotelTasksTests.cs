@@ -271,6 +271,7 @@ namespace Game.Tests
             string[] layers = { "beef_ready_stove", "Cheeze_1", "T_1", "S_1", "C_1" };
             string[] built = { "beef_On_burger", "cheeze_On_burger", "tomato_On_burger", "salad_On_burger", "cocumber_On_burger" };
             string[] tastes = { "cherry", "strawberry", "Snick", "chocolate" };
+            Player.BuildScenes.Add("LoadingScene");
             Scene("Making_Scene", () =>
             {
                 s = Script<Making_Scene>();
