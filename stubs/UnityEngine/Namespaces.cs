@@ -11,8 +11,7 @@ namespace UnityEngine.SceneManagement
 {
     public enum LoadSceneMode
     {
-        Single,
-        Additive
+        Single
     }
 
     public struct Scene
@@ -63,11 +62,6 @@ namespace UnityEngine.SceneManagement
             string name = sceneBuildIndex >= 0 && sceneBuildIndex < Player.BuildScenes.Count ? Player.BuildScenes[sceneBuildIndex] : "";
             World.pendingScene = new Scene(name, sceneBuildIndex);
         }
-
-        public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode)
-        {
-            LoadScene(sceneBuildIndex);
-        }
     }
 }
 
@@ -78,8 +72,6 @@ namespace UnityEngine.UI
 
     public class Image : MonoBehaviour
     {
-        public Sprite sprite;
-        public Color color = Color.white;
         public float fillAmount = 1f;
     }
 }

@@ -60,18 +60,13 @@ namespace UnityEngine
             return name + " (" + GetType().Name + ")";
         }
 
-        /// <summary>Removes the object at the end of this frame, or t seconds later.</summary>
-        public static void Destroy(Object obj, float t)
+        /// <summary>Removes the object at the end of this frame.</summary>
+        public static void Destroy(Object obj)
         {
             if (!IsNull(obj))
             {
-                World.destroyQueue.Add(new KeyValuePair<Object, float>(obj, Time.time + t));
+                World.destroyQueue.Add(obj);
             }
-        }
-
-        public static void Destroy(Object obj)
-        {
-            Destroy(obj, 0f);
         }
 
         public static void DontDestroyOnLoad(Object target)
@@ -132,8 +127,6 @@ namespace UnityEngine
 
         public string tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             this.name = name;
@@ -179,11 +172,6 @@ namespace UnityEngine
                     World.Deactivate(this);
                 }
             }
-        }
-
-        public bool CompareTag(string other)
-        {
-            return tag == other;
         }
 
         public T GetComponent<T>()
@@ -282,7 +270,6 @@ namespace UnityEngine
 
         public bool CompareTag(string other) { return owner.tag == other; }
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public void SendMessage(string methodName) { owner.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
     }
@@ -480,8 +467,6 @@ namespace UnityEngine
         public readonly Type[] types;
 
         public RequireComponent(Type type) { types = new[] { type }; }
-        public RequireComponent(Type type, Type type2) { types = new[] { type, type2 }; }
-        public RequireComponent(Type type, Type type2, Type type3) { types = new[] { type, type2, type3 }; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]

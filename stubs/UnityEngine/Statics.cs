@@ -46,7 +46,6 @@ namespace UnityEngine
         public static Vector3 mousePosition { get; internal set; }
 
         public static bool GetKey(KeyCode key) { return held.Contains(key); }
-        public static bool GetKey(string name) { return GetKey(Key(name)); }
         public static bool GetKeyDown(string name) { return GetKeyDown(Key(name)); }
 
         static KeyCode Key(string name)

@@ -1,7 +1,7 @@
 /*
  * Stand-in for the Unity engine (no Unity here): the running scene. It holds the objects, calls the
  * scripts' messages by name as Unity does (any visibility; an IEnumerator result runs as a
- * coroutine), runs coroutines, Invoke and delayed Destroy, checks trigger overlaps between box
+ * coroutine), runs coroutines, Invoke and Destroy, checks trigger overlaps between box
  * colliders and loads scenes at the end of a frame. The host drives it through Player.
  */
 using System;
@@ -16,7 +16,7 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal readonly MonoBehaviour owner;
-        readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        readonly IEnumerator routine;
         internal object waitingFor;
         internal float resumeAt;
         internal int resumeFrame;
@@ -25,58 +25,30 @@ namespace UnityEngine
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             this.owner = owner;
-            stack.Push(routine);
+            this.routine = routine;
         }
 
-        /// <summary>Runs until the next yield that waits, or to the end.</summary>
+        /// <summary>Runs until the next yield, or to the end.</summary>
         internal void Step()
         {
-            waitingFor = null;
-            while (!done)
+            if (!routine.MoveNext())
             {
-                IEnumerator top = stack.Peek();
-                if (!top.MoveNext())
-                {
-                    stack.Pop();
-                    if (stack.Count == 0)
-                    {
-                        done = true;
-                    }
-                    continue;
-                }
-                object current = top.Current;
-                if (current is IEnumerator nested)
-                {
-                    stack.Push(nested);
-                    continue;
-                }
-                waitingFor = current;
-                resumeFrame = Time.frameCount + 1;
-                if (current is WaitForSeconds wait)
-                {
-                    resumeAt = Time.time + wait.seconds;
-                }
+                done = true;
                 return;
+            }
+            waitingFor = routine.Current;
+            resumeFrame = Time.frameCount + 1;
+            if (waitingFor is WaitForSeconds wait)
+            {
+                resumeAt = Time.time + wait.seconds;
             }
         }
 
-        internal bool Ready(bool endOfFrame)
+        internal bool Ready()
         {
-            if (waitingFor is WaitForEndOfFrame)
-            {
-                return endOfFrame;
-            }
-            if (endOfFrame)
-            {
-                return false;
-            }
             if (waitingFor is WaitForSeconds)
             {
                 return Time.time >= resumeAt;
-            }
-            if (waitingFor is Coroutine other)
-            {
-                return other.done;
             }
             return Time.frameCount >= resumeFrame;
         }
@@ -94,15 +66,13 @@ namespace UnityEngine
         }
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-
     internal static class World
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<KeyValuePair<MonoBehaviour, KeyValuePair<string, float>>> invokes =
             new List<KeyValuePair<MonoBehaviour, KeyValuePair<string, float>>>();
-        internal static readonly List<KeyValuePair<Object, float>> destroyQueue = new List<KeyValuePair<Object, float>>();
+        internal static readonly List<Object> destroyQueue = new List<Object>();
         static readonly HashSet<KeyValuePair<Collider, Collider>> touching = new HashSet<KeyValuePair<Collider, Collider>>();
         static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
         internal static bool loading;
@@ -300,10 +270,6 @@ namespace UnityEngine
                 {
                     foreach (Component c in g.components)
                     {
-                        if (c is MonoBehaviour mb && mb.awoken)
-                        {
-                            Call(mb, "OnDestroy", false, null, false);
-                        }
                         StopCoroutines(c as MonoBehaviour);
                         c.destroyed = true;
                     }
@@ -322,10 +288,6 @@ namespace UnityEngine
                     if (mb.awoken && mb.enabled && mb.gameObject.activeInHierarchy)
                     {
                         Call(mb, "OnDisable", false, null, false);
-                    }
-                    if (mb.awoken)
-                    {
-                        Call(mb, "OnDestroy", false, null, false);
                     }
                     StopCoroutines(mb);
                 }
@@ -437,12 +399,11 @@ namespace UnityEngine
                     Call(due.Key, due.Value.Key, false, null, false);
                 }
             }
-            Resume(false);
-            Resume(true);
-            foreach (var due in destroyQueue.Where(d => d.Value <= Time.time).ToList())
+            Resume();
+            foreach (Object due in destroyQueue.ToList())
             {
                 destroyQueue.Remove(due);
-                DestroyNow(due.Key);
+                DestroyNow(due);
             }
             if (pendingScene.HasValue)
             {
@@ -452,11 +413,11 @@ namespace UnityEngine
             }
         }
 
-        static void Resume(bool endOfFrame)
+        static void Resume()
         {
             foreach (Coroutine c in coroutines.ToList())
             {
-                if (!c.done && coroutines.Contains(c) && c.Ready(endOfFrame))
+                if (!c.done && coroutines.Contains(c) && c.Ready())
                 {
                     c.Step();
                 }

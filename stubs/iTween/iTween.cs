@@ -253,7 +253,7 @@ public class iTween : MonoBehaviour
         {
             if (method == "RotateTo")
             {
-                Vector3 goal = Target(from, args, "rotation");
+                Vector3 goal = Target(from, args);
                 to = from + new Vector3(Mathf.DeltaAngle(from.x, goal.x), Mathf.DeltaAngle(from.y, goal.y), Mathf.DeltaAngle(from.z, goal.z));
             }
             else if (method == "RotateBy")
@@ -369,10 +369,10 @@ public class iTween : MonoBehaviour
         return points[points.Count - 1];
     }
 
-    // The start value with the vector key, then any of x, y and z, put in place.
-    static Vector3 Target(Vector3 start, Hashtable args, string vectorKey)
+    // The start value, or the vector under the key where one is given, then any of x, y and z, put in place.
+    static Vector3 Target(Vector3 start, Hashtable args, string vectorKey = null)
     {
-        Vector3 v = args[vectorKey] is Vector3 ? (Vector3)args[vectorKey] : start;
+        Vector3 v = vectorKey != null && args[vectorKey] is Vector3 ? (Vector3)args[vectorKey] : start;
         v.x = GetFloat(args, "x", v.x);
         v.y = GetFloat(args, "y", v.y);
         v.z = GetFloat(args, "z", v.z);
@@ -381,7 +381,7 @@ public class iTween : MonoBehaviour
 
     static Vector3 Amount(Hashtable args)
     {
-        return Target(Vector3.zero, args, "amount");
+        return Target(Vector3.zero, args);
     }
 
     static float GetFloat(Hashtable args, string key, float fallback)

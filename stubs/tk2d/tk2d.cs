@@ -16,14 +16,8 @@ public class tk2dCameraResolutionOverride
 {
     public enum AutoScaleMode
     {
-        None,
-        StretchToFit,
-        FitWidth,
-        FitHeight,
-        Fill,
-        ClosestMultipleOfTwo,
-        PixelPerfect,
-        Fit
+        // 0 is left for a camera that no script has set.
+        StretchToFit = 1
     }
 
     public AutoScaleMode autoScaleMode;
