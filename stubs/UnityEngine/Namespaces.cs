@@ -46,6 +46,7 @@ namespace UnityEngine.SceneManagement
             return World.activeScene;
         }
 
+        /// <summary>Matches the build list's names ignoring case, as Unity does, and loads under its spelling.</summary>
         public static void LoadScene(string sceneName)
         {
             int index = Player.BuildScenes.FindIndex(n => string.Equals(n, sceneName, StringComparison.OrdinalIgnoreCase));
