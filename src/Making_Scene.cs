@@ -34,14 +34,14 @@ public class Making_Scene : MonoBehaviour {
 			Stove_Burger.SetActive (true);
 		}
 		if(Rand == 2){
-			Burger.SetActive(true);
-			Plate_Burger.SetActive (true);
+			Sandwich.SetActive(true);
+			Plate_Sandwich.SetActive (true);
 			Stove_Burger.SetActive (true);
 		}
 		if(Rand == 3){
-			Burger.SetActive(true);
-			Plate_Burger.SetActive (true);
-			Stove_Burger.SetActive (true);
+			Soose.SetActive(true);
+			Plate_Soose.SetActive (true);
+			Stove_Soose.SetActive (true);
 		}
 		StartCoroutine (Start_Action());
 	}

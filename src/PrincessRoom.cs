@@ -140,7 +140,7 @@ public class PrincessRoom : MonoBehaviour
 		{
 			// The target is looked up by name as "item" followed by item_room_decoration; for
 			// example, 4 gives item4, the side table. Start sets the index to 0.
-			iTween.ScaleUpdate (GameObject.Find ("item" + GameManager.Instance.item_room_decoration), iTween.Hash ("scale", new Vector3 (1.5f, 1.5f, 1f), "time", 2.5f, "easetype",iTween.EaseType.linear));
+			iTween.ScaleTo (GameObject.Find ("item" + GameManager.Instance.item_room_decoration), iTween.Hash ("scale", new Vector3 (1.5f, 1.5f, 1f), "time", 2.5f, "easetype",iTween.EaseType.linear));
 			// Resumes any paused iTween on the same item so the new scale tween runs.
 			iTween.Resume (GameObject.Find ("item" + GameManager.Instance.item_room_decoration));
 			GameManager.Instance.z_in_room_decoration = false;
@@ -148,7 +148,7 @@ public class PrincessRoom : MonoBehaviour
 		if (GameManager.Instance.z_out_room_decoration) 
 		{
 			// Scales back to 1,1,1 with the same 2.5s linear settings as zooming in.
-			iTween.ScaleUpdate (GameObject.Find ("item" + GameManager.Instance.item_room_decoration), iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "time", 2.5f, "easetype", iTween.EaseType.linear));
+			iTween.ScaleTo (GameObject.Find ("item" + GameManager.Instance.item_room_decoration), iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "time", 2.5f, "easetype", iTween.EaseType.linear));
 			GameManager.Instance.z_out_room_decoration = false;
 		}
 		if (GameManager.Instance.r_down_room_decoration) 

@@ -125,8 +125,7 @@ public class scrollwork : MonoBehaviour {
 	public void downbtn()
     {
 		clicksnd.Play();
-        // Only exact stops match, so y 13 changes nothing; 90 steps to 80 and so on down, and 10
-        // stays at 10, making 10 the lowest stop this button reaches.
+        // Only exact stops match, so y 13 changes nothing; 90 steps to 80 and so on down to 0.
         if (scroll.transform.position.y == 90)
         {
             scroll.transform.position = new Vector2(0, 80);
@@ -161,7 +160,7 @@ public class scrollwork : MonoBehaviour {
         }
         else if (scroll.transform.position.y == 10)
         {
-            scroll.transform.position = new Vector2(0, 10);
+            scroll.transform.position = new Vector2(0, 0);
         }
     }
 }

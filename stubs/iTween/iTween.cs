@@ -83,14 +83,6 @@ public class iTween : MonoBehaviour
         Launch(target, args, "shake", "ShakeRotation");
     }
 
-    public static void ScaleUpdate(GameObject target, Hashtable args)
-    {
-        Vector3 current = target.transform.localScale;
-        Vector3 goal = Target(current, args, "scale");
-        float time = GetFloat(args, "time", 1f);
-        target.transform.localScale = time > 0f ? Vector3.Lerp(current, goal, Time.deltaTime / time) : goal;
-    }
-
     public static void Stop(GameObject target)
     {
         foreach (iTween tween in target.GetComponents<iTween>())

@@ -347,6 +347,26 @@ namespace Game.Tests
             Assert.Equal(1, PlayerPrefs.GetInt("scene_6"));
             Assert.Equal(1, PlayerPrefs.GetInt("kitchen_making"));
             AssertLS(11);
+
+            // Later visits draw the other dishes: each comes with its own plate, the sauce with its stove.
+            bool[] seen = new bool[3];
+            for (int n = 0; n < 12; n++)
+            {
+                GameObject[] dish = null;
+                Scene("Making_Scene", () =>
+                {
+                    s = Script<Making_Scene>();
+                    dish = new[] { s.Burger = Obj("Burger"), s.Sandwich = Obj("Sandwich"), s.Soose = Obj("Soose"),
+                        s.Plate_Burger = Obj("Plate_Burger"), s.Plate_Sandwich = Obj("Plate_Sandwich"), s.Plate_Soose = Obj("Plate_Soose"),
+                        s.Stove_Burger = Obj("Stove_Burger"), s.Stove_Soose = Obj("Stove_Soose") };
+                    Array.ForEach(dish, g => g.SetActive(false));
+                });
+                Player.Frame();
+                int d = Array.FindIndex(dish, g => g.activeSelf);
+                seen[d] = true;
+                Assert.Equal(new[] { d == 0, d == 1, d == 2, d == 0, d == 1, d == 2, d < 2, d == 2 }, Array.ConvertAll(dish, g => g.activeSelf));
+            }
+            Assert.All(seen, Assert.True);
         }
     }
 }

@@ -184,9 +184,9 @@ namespace Game.Tests
             Assert.All(edits, n => Assert.True(On(n)));
             Click(room, "zoombtn_in", "zoom_btn_downin");
             Player.Frame();
-            Assert.True(item1.transform.localScale.x > 1f);
             Click(room, "left_btn", "rotate_down");
             Player.Run(2.7f);
+            Assert.Equal(1.5f, item1.transform.localScale.x, 3);
             Assert.Equal(10f, item1.transform.eulerAngles.z, 3);
             Click(room, "flip_btn", "flip_function");
             Assert.True(item1.GetComponent<SpriteRenderer>().flipX);
@@ -261,7 +261,7 @@ namespace Game.Tests
             Assert.Equal(turned, angles());
 
             string[] presses = { "upbtn", "upbtn", "downbtn", "downbtn" };
-            float[] stops = { 10, 20, 10, 10 };
+            float[] stops = { 10, 20, 10, 0 };
             for (int k = 0; k < presses.Length; k++)
             {
                 Click(work, presses[k], presses[k]);
