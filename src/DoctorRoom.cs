@@ -60,7 +60,7 @@ public class DoctorRoom : MonoBehaviour {
         if (PlayerPrefs.GetInt("load") == 1 && GameManager.Instance.scenechange4_room_decoration == true)
         {
 
-            GameManager.Instance.scenechange_room_decoration = false;
+            GameManager.Instance.scenechange4_room_decoration = false;
 
             PlayerPrefs.SetInt("load", 0);
 

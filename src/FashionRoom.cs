@@ -81,7 +81,7 @@ public class FashionRoom : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("load") == 1 && GameManager.Instance.scenechange3_room_decoration == true)
         {
-            GameManager.Instance.scenechange_room_decoration = false;
+            GameManager.Instance.scenechange3_room_decoration = false;
 
             PlayerPrefs.SetInt("load", 0);
 

@@ -90,7 +90,7 @@ public class ModelRoom : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt("load") == 1 && GameManager.Instance.scenechange2_room_decoration==true)
 		{
-			GameManager.Instance.scenechange_room_decoration = false;
+			GameManager.Instance.scenechange2_room_decoration = false;
 			PlayerPrefs.SetInt("load", 0);
 			next.SetActive(false);
 		}

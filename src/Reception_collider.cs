@@ -123,7 +123,7 @@ public class Reception_Collider : MonoBehaviour {
             ReceptionCleaning.ReceptionInstance.count++;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
             gameObject.GetComponent<BoxCollider>().enabled = false;
-            GameObject.Find("indication_purse").GetComponent<SpriteRenderer>().enabled = false;
+            GameObject.Find("indication_clock").GetComponent<SpriteRenderer>().enabled = false;
             iTween.MoveTo(GameObject.Find("Clock"), iTween.Hash("x", 2f, "y", 2.1f , "time", 1.0f, "easetype", iTween.EaseType.linear, "islocal", true));
             iTween.RotateTo(GameObject.Find("Clock"), iTween.Hash("z", 0f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
         }

@@ -80,20 +80,21 @@ public class Wash_Part_Collider : MonoBehaviour {
 						GameObject.Find ("drop ("+ i +")").GetComponent<BoxCollider>().enabled = true;
 						yield return new WaitForSeconds (3f);
 					}
-				}
-				yield return new WaitForSeconds(1.2f);
-				for(int i = 0; i <= 58; i++){
-					count = count + 1;
-					GameObject.Find ("drop ("+ i +")").GetComponent<SpriteRenderer>().enabled = true;
-					GameObject.Find ("drop ("+ i +")").GetComponent<BoxCollider>().enabled = false;
-					yield return new WaitForSeconds (0.01f);
-					if(count == 59){
-						yield return new WaitForSeconds(1.1f);
-						GameObject.Find ("Hand_w").GetComponent<SpriteRenderer>().enabled = false;
-						Destroy (GameObject.Find ("Spongue").GetComponent<Drag> ());
-						iTween.MoveTo (GameObject.Find ("Spongue"), iTween.Hash ("x", -22f, "y", -2f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
-						GameObject.Find ("Mixture_Btn").GetComponent<tk2dButton>().enabled = true;
-						GameObject.Find ("Dialogue_4").GetComponent<SpriteRenderer>().enabled = true;
+					yield return new WaitForSeconds(1.2f);
+					count = 0;
+					for(int i = 0; i <= 58; i++){
+						count = count + 1;
+						GameObject.Find ("drop ("+ i +")").GetComponent<SpriteRenderer>().enabled = true;
+						GameObject.Find ("drop ("+ i +")").GetComponent<BoxCollider>().enabled = false;
+						yield return new WaitForSeconds (0.01f);
+						if(count == 59){
+							yield return new WaitForSeconds(1.1f);
+							GameObject.Find ("Hand_w").GetComponent<SpriteRenderer>().enabled = false;
+							Destroy (GameObject.Find ("Spongue").GetComponent<Drag> ());
+							iTween.MoveTo (GameObject.Find ("Spongue"), iTween.Hash ("x", -22f, "y", -2f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
+							GameObject.Find ("Mixture_Btn").GetComponent<tk2dButton>().enabled = true;
+							GameObject.Find ("Dialogue_4").GetComponent<SpriteRenderer>().enabled = true;
+						}
 					}
 				}
 			}

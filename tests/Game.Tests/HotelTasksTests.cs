@@ -242,9 +242,15 @@ namespace Game.Tests
             Drop(liquid, drop);
             Wait(() => sponge.GetComponent<Drag>() != null, 15f);
             Assert.True(Shown("drop_1") && Shown("drop_2"));
-            // The first spot wiped runs the code's shared count up through 59, which brings the button.
+            // One spot is not enough: the button comes once all five are wiped and the drops are in.
             Rub(sponge, spots[0]);
-            Wait(() => Enabled("Mixture_Btn"));
+            Player.Run(4f);
+            Assert.False(Enabled("Mixture_Btn"));
+            for (int i = 1; i < 5; i++)
+            {
+                Rub(sponge, spots[i]);
+            }
+            Wait(() => Enabled("Mixture_Btn"), 190f);
             Press(s, "Mixture_Btn", "Mixture_Btn");
             Player.Run(0.2f);
             Wait(() => Enabled("Mixture_Btn"));
