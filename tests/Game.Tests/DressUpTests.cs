@@ -1,6 +1,5 @@
 /*
- * Princess dress-up: the jobs F1 to F4 of shared/JOBS.md (country choice, the princess's dress,
- * the unicorn's dress, the wedding scene).
+ * Princess dress-up: country choice, the princess's dress, the unicorn's dress, the wedding scene.
  */
 using System.Linq;
 using UnityEngine;
@@ -37,7 +36,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F1_CountryPanelsStepWithinBoundsAndACountryIsStored()
+        public void CountryPanelsStepWithinBoundsAndACountryIsStored()
         {
             Scene2manager s = null;
             GameObject[] panels = null;
@@ -74,7 +73,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F2_JewelleryThenTheCountrysDressAndNextLoadsScene4()
+        public void JewelleryThenTheCountrysDressAndNextLoadsScene4()
         {
             PlayerPrefs.SetInt("UserCountry", 21);
             PlayerPrefs.SetInt("my_int", 3);
@@ -154,7 +153,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F3_TabsUnlockInTurnDressTheUnicornAndNextKeepsUni()
+        public void TabsUnlockInTurnDressTheUnicornAndNextKeepsUni()
         {
             string[] parts = { "Dress", "Hair", "Horn", "Wings", "Tail", "Shoes" };
             Sprite[][] looks = parts.Select(p => Sprites()).ToArray();
@@ -221,7 +220,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F4_UnicornWalksPrincessJoinsGroomAndMainKeepsTheUnicorn()
+        public void UnicornWalksPrincessJoinsGroomAndMainKeepsTheUnicorn()
         {
             LastSceneManager s = null;
             Scene("last scene", () =>

@@ -1,6 +1,6 @@
 /*
- * Helpers: the jobs H1 to H3 of shared/JOBS.md (the shared ralsanix.elnerex calls, the Standard
- * Assets water scripts and the cross-platform input scripts), run under the stand-ins.
+ * Helpers: the shared ralsanix.elnerex calls, the Standard Assets water scripts and the
+ * cross-platform input scripts, run under the stand-ins.
  */
 using System;
 using System.Collections.Generic;
@@ -53,7 +53,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void H1_TweenHelpersEndWhereTheCallSays()
+        public void TweenHelpersEndWhereTheCallSays()
         {
             foreach (bool byName in new[] { true, false })
             {
@@ -100,7 +100,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void H1_TogglesSetTheirComponent()
+        public void TogglesSetTheirComponent()
         {
             Scene("Helpers", () => Obj("toggled"));
             GameObject o = Find("toggled");
@@ -121,7 +121,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void H1_EffectsPlayTheNamedSoundsAndParticles()
+        public void EffectsPlayTheNamedSoundsAndParticles()
         {
             Scene("Helpers", () =>
             {
@@ -174,7 +174,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void H2_DisplaceKeywordsLightDirectionAndWaveOffset()
+        public void DisplaceKeywordsLightDirectionAndWaveOffset()
         {
             Displace displace = null;
             Transform sun = null;
@@ -210,7 +210,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void H3_ScrollbarSetsItsAxisAndTheRigHidesControlsAndMakesOneEventSystem()
+        public void ScrollbarSetsItsAxisAndTheRigHidesControlsAndMakesOneEventSystem()
         {
             InputAxisScrollbar bar = Script<InputAxisScrollbar>("Scrollbar");
             bar.axis = "Vertical";

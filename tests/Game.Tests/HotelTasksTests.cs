@@ -1,6 +1,6 @@
 /*
- * Hotel cleaning, the tasks: the jobs D5 (Room_Cleaning), D6 (Kitchen_Scene) and D7 (Making_Scene)
- * of shared/JOBS.md, with their colliders and the Drag component on every dragged tool and item.
+ * Hotel cleaning, the tasks: Room_Cleaning, Kitchen_Scene and Making_Scene, with their colliders
+ * and the Drag component on every dragged tool and item.
  */
 using System;
 using UnityEngine;
@@ -75,7 +75,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void D5_RoomFromWoodAndHammerToNextGivesLS11()
+        public void RoomFromWoodAndHammerToNextGivesLS11()
         {
             Room_Cleaning s = null;
             GameObject black = null, vacuum = null, cloth = null, stick = null;
@@ -168,7 +168,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void D6_KitchenFromGarbageToWasherGivesLS11()
+        public void KitchenFromGarbageToWasherGivesLS11()
         {
             Kitchen_Scene s = null;
             GameObject bin = null, broom = null, mud = null, cloth = null, liquid = null, drop = null, sponge = null, washer = null;
@@ -270,7 +270,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void D7_MakingFromStoveToIceCreamBackToTheBoardLS11()
+        public void MakingFromStoveToIceCreamBackToTheBoardLS11()
         {
             Making_Scene s = null;
             GameObject stove = null, bun = null, machine = null, oil = null, beef = null, ketchup = null;

@@ -1,6 +1,5 @@
 /*
- * Hotel cleaning: the jobs D1 to D4 of shared/JOBS.md (the task board, the garden, the reception,
- * the pool). Items and tools are dragged with the Drag component onto trigger boxes.
+ * Hotel cleaning: the task board, the garden, the reception, the pool. Items and tools are dragged with the Drag component onto trigger boxes.
  */
 using System.Linq;
 using UnityEngine;
@@ -99,7 +98,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void D1_TaskBoardShowsTodaysPairTicksTheDoneOnesAndHomeClearsProgress()
+        public void TaskBoardShowsTodaysPairTicksTheDoneOnesAndHomeClearsProgress()
         {
             string[] tasks = { "Garden_Scene", "Reception_Scene", "Pool_Scene", "Room_Scene", "Kitchen_Clean_Scene", "Kitchen_Making_Scene" };
             int[] scenes = { 12, 17, 15, 16, 13, 14 };
@@ -156,7 +155,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void D2_GardenGarbageIntoTheBinThenBroomThenDecorationsThenNext()
+        public void GardenGarbageIntoTheBinThenBroomThenDecorationsThenNext()
         {
             GardenScene s = Garden();
             for (int i = 0; i < 12; i++)
@@ -190,7 +189,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void D2_OnlyGarbageDroppedOnTheBinCounts()
+        public void OnlyGarbageDroppedOnTheBinCounts()
         {
             Garden();
             for (int i = 0; i < 11; i++)
@@ -239,7 +238,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void D3_ReceptionItemsToTheirPlacesDustbinThenToolRubsDustAndMudThenNext()
+        public void ReceptionItemsToTheirPlacesDustbinThenToolRubsDustAndMudThenNext()
         {
             ReceptionCleaning s = Reception();
             for (int i = 0; i < 12; i++)
@@ -276,7 +275,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void D3_AnItemOnAnotherPlaceOrInTheDustbinIsNotCounted()
+        public void AnItemOnAnotherPlaceOrInTheDustbinIsNotCounted()
         {
             ReceptionCleaning s = Reception();
             DragOn("Scenery", "tree_b (0)");
@@ -291,7 +290,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void D4_PoolGarbageThenRingOkJuiceThenNext()
+        public void PoolGarbageThenRingOkJuiceThenNext()
         {
             Sprite[] rings = { new Sprite(), new Sprite(), new Sprite(), new Sprite() };
             PoolScene s = Open<PoolScene>("PoolScene", () =>

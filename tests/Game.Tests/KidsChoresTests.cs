@@ -1,6 +1,6 @@
 /*
- * Kids' tasks: the jobs G6 to G10 of shared/JOBS.md (scene55 with collider_plate, scene6_dressup,
- * colliderScript1, Eyes_Lashes_Collider, Drag and Drag1).
+ * Kids' tasks: scene55 with collider_plate, scene6_dressup, colliderScript1, Eyes_Lashes_Collider,
+ * Drag and Drag1.
  */
 using System;
 using System.Linq;
@@ -22,7 +22,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G6_FishOnThePlateSendsTheBoyOffThenHomeLoadsSelection()
+        public void FishOnThePlateSendsTheBoyOffThenHomeLoadsSelection()
         {
             scene55 s = null;
             GameObject fish = null;
@@ -60,7 +60,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G7_TabsTopsTrousersAndShoesThenNextLoadsDryScene()
+        public void TabsTopsTrousersAndShoesThenNextLoadsDryScene()
         {
             string[] tabs = { "shirtbutton", "pentbutton", "shoesbutton" };
             string[] opens = { "shirt11", "pent11", "shoes11" };
@@ -128,7 +128,7 @@ namespace Game.Tests
         };
 
         [Fact]
-        public void G8_BathroomThingsInPlaceTheThreeTapsEachToolCleansThenNextComesIn()
+        public void BathroomThingsInPlaceTheThreeTapsEachToolCleansThenNextComesIn()
         {
             string[] items = { "brush", "toothpaste", "tissue" };
             string[] taps = { "sink-tab", "comod-hndl", "tub-tab" };
@@ -213,7 +213,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G9_BrushingBothLashesSendsTheBrushBackAndTheCharacterToFullSize()
+        public void BrushingBothLashesSendsTheBrushBackAndTheCharacterToFullSize()
         {
             Eyes_Lashes_Collider e = null;
             GameObject[] lashes = new GameObject[2];
@@ -257,7 +257,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G10_PressHidesTheHintTheItemFollowsThePointerReleasePutsItBack()
+        public void PressHidesTheHintTheItemFollowsThePointerReleasePutsItBack()
         {
             GameObject cur = null;
             string hint = null;

@@ -1,6 +1,5 @@
 /*
- * Kids' tasks: the jobs G1 to G5 of shared/JOBS.md (scene11, scene1, scene22 and scene33 with
- * collider_trolly, Scene4).
+ * Kids' tasks: scene11, scene1, scene22 and scene33 with collider_trolly, Scene4.
  */
 using UnityEngine;
 using Xunit;
@@ -22,7 +21,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G1_EachTaskTicksAndGivesItsLoadingSceneNextGivesLS30()
+        public void EachTaskTicksAndGivesItsLoadingSceneNextGivesLS30()
         {
             int[] ls = { 2, 3, 4, 6, 7, 8 };
             for (int i = 1; i <= 7; i++)
@@ -72,7 +71,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G2_TheBuildingStepsInOrderThenNextLoadsLoadingScene()
+        public void TheBuildingStepsInOrderThenNextLoadsLoadingScene()
         {
             scene1 s = null;
             Scene("scene1", () =>
@@ -160,19 +159,19 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G3_ShoppingIntoTheTrolleyThenNextLoadsBedroom()
+        public void ShoppingIntoTheTrolleyThenNextLoadsBedroom()
         {
             Trolley<scene22>("bedroom_scene");
         }
 
         [Fact]
-        public void G4_ShoppingIntoTheTrolleyThenNextLoadsLaundry()
+        public void ShoppingIntoTheTrolleyThenNextLoadsLaundry()
         {
             Trolley<scene33>("laundary_scene");
         }
 
         [Fact]
-        public void G5_BoughtItemsIntoTheBoxThenNextLoadsKitchen()
+        public void BoughtItemsIntoTheBoxThenNextLoadsKitchen()
         {
             GameManager.Instance.count = 2;
             Scene4 s = null;

@@ -1,6 +1,6 @@
 /*
- * Room decoration: the jobs E1, E2, E3 and E7 of shared/JOBS.md (MainScene__room_decoration,
- * SelectionScene_room_decoration, PrincessRoom with Drag1_room_decoration, scrollwork).
+ * Room decoration: MainScene__room_decoration, SelectionScene_room_decoration, PrincessRoom with
+ * Drag1_room_decoration, scrollwork.
  */
 using System;
 using System.Linq;
@@ -36,7 +36,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void E1_MenuPlaysMusicAndOpensItsButtons_RateAndMoreOpenPages_PlayLoadsTheRoomChoice()
+        public void MenuPlaysMusicAndOpensItsButtons_RateAndMoreOpenPages_PlayLoadsTheRoomChoice()
         {
             MainScene__room_decoration menu = null;
             Scene("MainScene__room_decoration", () =>
@@ -79,7 +79,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void E2_EachRoomButtonGivesItsLSAfterOnePointTwoSeconds_HomeGivesLS30()
+        public void EachRoomButtonGivesItsLSAfterOnePointTwoSeconds_HomeGivesLS30()
         {
             SelectionScene_room_decoration sel = null;
             Action open = () =>
@@ -116,7 +116,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void E3_PrincessRoomStepsUnlockInOrder_PlacedItemIsSelectedEditedAndDragged_NextArmsColouring()
+        public void PrincessRoomStepsUnlockInOrder_PlacedItemIsSelectedEditedAndDragged_NextArmsColouring()
         {
             string[] steps = { "bed", "wall", "roof", "curtain", "fanos", "table", "decor", "rug", "floor" };
             string[] shows = { "item1", "walls", "item7", "item2", "item3", "item4", "item5", "item6", "floors" };
@@ -211,7 +211,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void E7_ScrollworkColoursTheChosenItem_SpinsAndStopsCircles_ScrollsByStops_BackAndHomeGiveLS20()
+        public void ScrollworkColoursTheChosenItem_SpinsAndStopsCircles_ScrollsByStops_BackAndHomeGiveLS20()
         {
             string[] buttons = { "itemfunc", "rotatebtn_down", "rotatebtn_up", "upbtn", "downbtn", "back_btn", "home_btn" };
             scrollwork work = null;

@@ -1,6 +1,6 @@
 /*
- * Room decoration, the rooms built step by step: the jobs E4 (FashionRoom), E5 (ModelRoom with the
- * *working places and the robots rebot1..8) and E6 (DoctorRoom) of shared/JOBS.md.
+ * Room decoration, the rooms built step by step: FashionRoom, ModelRoom with the *working places
+ * and the robots rebot1..8, and DoctorRoom.
  */
 using System.Linq;
 using System.Reflection;
@@ -141,7 +141,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void E4_FashionRoomStepsBringTheirRobotsTheArrowMovesItWithinBoundsThenNext()
+        public void FashionRoomStepsBringTheirRobotsTheArrowMovesItWithinBoundsThenNext()
         {
             GameObject[] robots = null;
             FashionRoom room = null;
@@ -228,7 +228,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void E5_ModelRoomEachRobotDraggedOntoItsPlaceDeliversItsItemAndOpensTheNextStep()
+        public void ModelRoomEachRobotDraggedOntoItsPlaceDeliversItsItemAndOpensTheNextStep()
         {
             ModelRoom room = ModelScene();
             AudioSource drop = Find("item_drop_snd").GetComponent<AudioSource>();
@@ -268,7 +268,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void E5_EachRobotIsHeldAtOrRightOfItsFloor()
+        public void EachRobotIsHeldAtOrRightOfItsFloor()
         {
             ModelScene();
             for (int n = 1; n <= 8; n++)
@@ -282,7 +282,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void E6_DoctorRoomEightStepsInOrderThenNext()
+        public void DoctorRoomEightStepsInOrderThenNext()
         {
             DoctorRoom room = null;
             Scene("DoctorRoom", () => room = Room<DoctorRoom>(

@@ -1,6 +1,6 @@
 /*
- * Start-up and shell: the jobs C1 to C11 of shared/JOBS.md (splash, LoadingScene, home menu, title,
- * hub, privacy and exit popups, back button, exit popup handler, level timer, music object).
+ * Start-up and shell: splash, LoadingScene, home menu, title, hub, privacy and exit popups, back
+ * button, exit popup handler, level timer, music object.
  */
 using System.Linq;
 using UnityEngine;
@@ -38,7 +38,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void C1_SplashShowsItsLoaderFillsTheBarThenLoadsMainScene()
+        public void SplashShowsItsLoaderFillsTheBarThenLoadsMainScene()
         {
             GameObject loader = null;
             Scene("Splash", () =>
@@ -61,7 +61,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void C2_LoadingSceneLoadsTheChosenBuildIndexOnceTheBarIsFull()
+        public void LoadingSceneLoadsTheChosenBuildIndexOnceTheBarIsFull()
         {
             LoadingScene.SceneNumber = 12;
             Scene("LoadingScene", LoadingSceneObjects);
@@ -71,7 +71,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void C3_HomeMenuKeepsTheMusicOpensTheStorePagesAndPlayGoesToTheHub()
+        public void HomeMenuKeepsTheMusicOpensTheStorePagesAndPlayGoesToTheHub()
         {
             mainscene menu = null;
             Scene("MainScene", () =>
@@ -95,7 +95,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void C4_TitleTweensInParticlesReplayEveryTwoSecondsPagesOpenAndNextLoadsSelection()
+        public void TitleTweensInParticlesReplayEveryTwoSecondsPagesOpenAndNextLoadsSelection()
         {
             Main main = null;
             Scene("Main", () =>
@@ -127,7 +127,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void C5_HubSendsUpBalloonsStopsItsAnimatorAndLoadsTheChosenGameThroughLoadingScene()
+        public void HubSendsUpBalloonsStopsItsAnimatorAndLoadsTheChosenGameThroughLoadingScene()
         {
             MergeGameController hub = null;
             Scene("hub", () =>
@@ -200,7 +200,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void C6_PrivacyPopupUntilAcceptedThenStraightOnEscapePopupsAndLinks()
+        public void PrivacyPopupUntilAcceptedThenStraightOnEscapePopupsAndLinks()
         {
             Names(16);
             PopUpScript p = Popup(0);
@@ -241,7 +241,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void C7_EscapeShowsTheExitPanelAndLocksTheMenuUntilItsBackgroundIsPressed()
+        public void EscapeShowsTheExitPanelAndLocksTheMenuUntilItsBackgroundIsPressed()
         {
             exit_script script = null;
             GameObject exit = null;
@@ -277,7 +277,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void C8_BackButtonStretchesTheCameraGrowsAndShrinksTheExitPanelAndGoesBack()
+        public void BackButtonStretchesTheCameraGrowsAndShrinksTheExitPanelAndGoesBack()
         {
             back_btn back = null;
             GameObject exit = null;
@@ -310,7 +310,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void C9_ExitPopUpsShowAndHideByScaleYesQuitsRateOpensThePageAndLeaves()
+        public void ExitPopUpsShowAndHideByScaleYesQuitsRateOpensThePageAndLeaves()
         {
             ExitPopUpHandler h = null;
             string[] popups = { "_PopUp", "_RatePopUp", "video_NotPoup", "EnterNet_NotPoup" };
@@ -352,7 +352,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void C10_TimeRunsOutStopsTimeAndShowsTheDialogRewardRefillsReplayReloads()
+        public void TimeRunsOutStopsTimeAndShowsTheDialogRewardRefillsReplayReloads()
         {
             Names(6);
             Player.BuildScenes[5] = "level";
@@ -398,7 +398,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void C11_MusicObjectSurvivesSceneLoads()
+        public void MusicObjectSurvivesSceneLoads()
         {
             Scene("MainScene", () => Script<BgSoundScript>("bgsound"));
             Player.Frame();
