@@ -33,12 +33,12 @@ namespace ralsanix
             "x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
         /// <summary>
-        /// str.gameObject is the object itself, so this overload makes no lookup and works on
+        /// obj.gameObject is the object itself, so this overload makes no lookup and works on
         /// inactive objects too.
         /// </summary>
-        public static void move(GameObject str, float val_1, float val_2, float t)
+        public static void move(GameObject obj, float val_1, float val_2, float t)
         {
-            iTween.MoveTo(str.gameObject, iTween.Hash(
+            iTween.MoveTo(obj.gameObject, iTween.Hash(
             "x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void move_x(string str, float val, float t)
@@ -48,9 +48,9 @@ namespace ralsanix
             iTween.MoveTo(GameObject.Find(str).gameObject, iTween.Hash(
             "x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void move_x(GameObject str, float val, float t)
+        public static void move_x(GameObject obj, float val, float t)
         {
-            iTween.MoveTo(str.gameObject, iTween.Hash(
+            iTween.MoveTo(obj.gameObject, iTween.Hash(
             "x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void move_y(string str, float val, float t)
@@ -58,9 +58,9 @@ namespace ralsanix
             iTween.MoveTo(GameObject.Find(str).gameObject, iTween.Hash(
             "y", val, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void move_y(GameObject str, float val, float t)
+        public static void move_y(GameObject obj, float val, float t)
         {
-            iTween.MoveTo(str.gameObject, iTween.Hash(
+            iTween.MoveTo(obj.gameObject, iTween.Hash(
             "y", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         //move global method
@@ -74,9 +74,9 @@ namespace ralsanix
                  "z", val, "easetype", iTween.EaseType.linear, "time", t));
 
         }
-        public static void rotate(GameObject str, float val, float t)
+        public static void rotate(GameObject obj, float val, float t)
         {
-            iTween.RotateTo(str.gameObject, iTween.Hash(
+            iTween.RotateTo(obj.gameObject, iTween.Hash(
                  "z", val, "easetype", iTween.EaseType.linear, "time", t));
 
         }
@@ -92,9 +92,9 @@ namespace ralsanix
                  "z", val, "easetype", iTween.EaseType.linear, "speed", 700f, "looptype", iTween.LoopType.loop));
 
         }
-        public static void rotate_by(GameObject str, float val)
+        public static void rotate_by(GameObject obj, float val)
         {
-            iTween.RotateBy(str.gameObject, iTween.Hash(
+            iTween.RotateBy(obj.gameObject, iTween.Hash(
                  "z", val, "easetype", iTween.EaseType.linear, "speed", 700f, "looptype", iTween.LoopType.loop));
 
         }
@@ -107,9 +107,9 @@ namespace ralsanix
             iTween.ScaleTo(GameObject.Find(str).gameObject, iTween.Hash(
                  "x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void scale(GameObject str, float val_1, float val_2, float t)
+        public static void scale(GameObject obj, float val_1, float val_2, float t)
         {
-            iTween.ScaleTo(str.gameObject, iTween.Hash(
+            iTween.ScaleTo(obj.gameObject, iTween.Hash(
                  "x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void scale_x(string str, float val, float t)
@@ -118,9 +118,9 @@ namespace ralsanix
                   "x", val, "easetype", iTween.EaseType.linear, "time", t));
 
         }
-        public static void scale_x(GameObject str, float val, float t)
+        public static void scale_x(GameObject obj, float val, float t)
         {
-            iTween.ScaleTo(str.gameObject, iTween.Hash(
+            iTween.ScaleTo(obj.gameObject, iTween.Hash(
                   "x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void scale_y(string str, float val, float t)
@@ -129,9 +129,9 @@ namespace ralsanix
                         "y", val, "easetype", iTween.EaseType.linear, "time", t));
 
         }
-        public static void scale_y(GameObject str, float val, float t)
+        public static void scale_y(GameObject obj, float val, float t)
         {
-            iTween.ScaleTo(str.gameObject, iTween.Hash(
+            iTween.ScaleTo(obj.gameObject, iTween.Hash(
                          "y", val, "easetype", iTween.EaseType.linear, "time", t));
 
         }
@@ -146,9 +146,9 @@ namespace ralsanix
                     "x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
 
         }
-        public static void shake(GameObject str, float val_1, float val_2, float t)
+        public static void shake(GameObject obj, float val_1, float val_2, float t)
         {
-            iTween.RotateTo(str.gameObject, iTween.Hash(
+            iTween.RotateTo(obj.gameObject, iTween.Hash(
                     "x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
 
         }
@@ -158,9 +158,9 @@ namespace ralsanix
             iTween.RotateTo(GameObject.Find(str).gameObject, iTween.Hash(
                     "x", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
-        public static void shake_x(GameObject str, float val, float t)
+        public static void shake_x(GameObject obj, float val, float t)
         {
-            iTween.RotateTo(str.gameObject, iTween.Hash(
+            iTween.RotateTo(obj.gameObject, iTween.Hash(
                     "x", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         public static void shake_y(string str, float val, float t)
@@ -168,9 +168,9 @@ namespace ralsanix
             iTween.RotateTo(GameObject.Find(str).gameObject, iTween.Hash(
                             "y", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
-        public static void shake_y(GameObject str, float val, float t)
+        public static void shake_y(GameObject obj, float val, float t)
         {
-            iTween.RotateTo(str.gameObject, iTween.Hash(
+            iTween.RotateTo(obj.gameObject, iTween.Hash(
                             "y", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         public static void shake_z(string str, float val, float t)
@@ -178,9 +178,9 @@ namespace ralsanix
             iTween.RotateTo(GameObject.Find(str).gameObject, iTween.Hash(
                                  "z", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
-        public static void shake_z(GameObject str, float val, float t)
+        public static void shake_z(GameObject obj, float val, float t)
         {
-            iTween.RotateTo(str.gameObject, iTween.Hash(
+            iTween.RotateTo(obj.gameObject, iTween.Hash(
                         "z", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         //shake_global method
@@ -193,17 +193,17 @@ namespace ralsanix
             // which is how col_off makes an object untouchable.
             GameObject.Find(str).gameObject.GetComponent<BoxCollider>().enabled = true;
         }
-        public static void col_on(GameObject str)
+        public static void col_on(GameObject obj)
         {
-            str.gameObject.GetComponent<BoxCollider>().enabled = true;
+            obj.gameObject.GetComponent<BoxCollider>().enabled = true;
         }
         public static void col_off(string str)
         {
             GameObject.Find(str).gameObject.GetComponent<BoxCollider>().enabled = false;
         }
-        public static void col_off(GameObject str)
+        public static void col_off(GameObject obj)
         {
-            str.gameObject.GetComponent<BoxCollider>().enabled = false;
+            obj.gameObject.GetComponent<BoxCollider>().enabled = false;
         }
         //collider global methods
 
@@ -215,9 +215,9 @@ namespace ralsanix
             // enables it again.
             GameObject.Find(str).gameObject.GetComponent<tk2dButton>().enabled = false;
         }
-        public static void but_off(GameObject str)
+        public static void but_off(GameObject obj)
         {
-            str.gameObject.GetComponent<tk2dButton>().enabled = false;
+            obj.gameObject.GetComponent<tk2dButton>().enabled = false;
 
         }
         public static void but_on(string str)
@@ -225,10 +225,10 @@ namespace ralsanix
            
             GameObject.Find(str).gameObject.GetComponent<tk2dButton>().enabled = true;
         }
-        public static void but_on(GameObject str)
+        public static void but_on(GameObject obj)
         {
 
-            str.gameObject.GetComponent<tk2dButton>().enabled = true;
+            obj.gameObject.GetComponent<tk2dButton>().enabled = true;
 
         }
         //button global methods
@@ -240,17 +240,17 @@ namespace ralsanix
             // keep running, so a hidden sprite can still be hit unless col_off is also called.
             GameObject.Find(str).gameObject.GetComponent<SpriteRenderer>().enabled = true;
         }
-        public static void sprite_on(GameObject str)
+        public static void sprite_on(GameObject obj)
         {
-            str.gameObject.GetComponent<SpriteRenderer>().enabled = true;
+            obj.gameObject.GetComponent<SpriteRenderer>().enabled = true;
         }
         public static void sprite_off(string str)
         {
             GameObject.Find(str).gameObject.GetComponent<SpriteRenderer>().enabled = false;
         }
-        public static void sprite_off(GameObject str)
+        public static void sprite_off(GameObject obj)
         {
-            str.gameObject.GetComponent<SpriteRenderer>().enabled = false;
+            obj.gameObject.GetComponent<SpriteRenderer>().enabled = false;
         }
         //sprite global method
 
@@ -261,9 +261,9 @@ namespace ralsanix
             // draws on top: layer(obj, 10) puts obj above a sprite at 5 in the same layer.
             GameObject.Find(str).gameObject.GetComponent<SpriteRenderer>().sortingOrder = n;
         }
-        public static void layer(GameObject str, int n)
+        public static void layer(GameObject obj, int n)
         {
-            str.gameObject.GetComponent<SpriteRenderer>().sortingOrder = n;
+            obj.gameObject.GetComponent<SpriteRenderer>().sortingOrder = n;
 
         }
         //layer global method
@@ -346,82 +346,82 @@ namespace ralsanix
         //button click
         public static void click()
         {
-            // The int overload of Range excludes its upper bound, so a is 1 to 18. Each value has
-            // a chance of 1 in 18 and is matched by exactly one branch below; for example, a = 13
-            // plays the source on "click_1".
-            int a = UnityEngine.Random.Range(1, 19);
-            if (a == 1)
+            // The int overload of Range excludes its upper bound, so click_index is 1 to 18. Each
+            // value has a chance of 1 in 18 and is matched by exactly one branch below; for example,
+            // click_index = 13 plays the source on "click_1".
+            int click_index = UnityEngine.Random.Range(1, 19);
+            if (click_index == 1)
             {
                 GameObject.Find("click-1").GetComponent<AudioSource>().Play();
             }
-            else if (a == 2)
+            else if (click_index == 2)
             {
                 GameObject.Find("click-2").GetComponent<AudioSource>().Play();
             }
-            else if (a == 3)
+            else if (click_index == 3)
             {
                 GameObject.Find("click-3").GetComponent<AudioSource>().Play();
             }
-            else if (a == 4)
+            else if (click_index == 4)
             {
                 GameObject.Find("click-4").GetComponent<AudioSource>().Play();
             }
-            else if (a == 5)
+            else if (click_index == 5)
             {
                 GameObject.Find("click-5").GetComponent<AudioSource>().Play();
             }
-            else if (a == 6)
+            else if (click_index == 6)
             {
                 GameObject.Find("click-6").GetComponent<AudioSource>().Play();
             }
-            else if (a == 7)
+            else if (click_index == 7)
             {
                 GameObject.Find("click-7").GetComponent<AudioSource>().Play();
             }
 
-            else if (a == 8)
+            else if (click_index == 8)
             {
                 GameObject.Find("click-8").GetComponent<AudioSource>().Play();
             }
-            else if (a == 9)
+            else if (click_index == 9)
             {
                 GameObject.Find("click-9").GetComponent<AudioSource>().Play();
             }
-            else if (a == 10)
+            else if (click_index == 10)
             {
                 GameObject.Find("click-10").GetComponent<AudioSource>().Play();
             }
-            else if (a == 11)
+            else if (click_index == 11)
             {
                 GameObject.Find("click-11").GetComponent<AudioSource>().Play();
             }
-            else if (a == 12)
+            else if (click_index == 12)
             {
                 GameObject.Find("Click-12").GetComponent<AudioSource>().Play();
             }
-            else if (a == 13)
+            else if (click_index == 13)
             {
                 GameObject.Find("click_1").GetComponent<AudioSource>().Play();
             }
-            else if (a == 14)
+            else if (click_index == 14)
             {
                 GameObject.Find("click_2").GetComponent<AudioSource>().Play();
             }
-            else if (a == 15)
+            else if (click_index == 15)
             {
                 GameObject.Find("click_3").GetComponent<AudioSource>().Play();
             }
-            else if (a == 16)
+            else if (click_index == 16)
             {
                 GameObject.Find("click_4").GetComponent<AudioSource>().Play();
             }
 
-            else if (a == 17)
+            else if (click_index == 17)
             {
                 GameObject.Find("click_5").GetComponent<AudioSource>().Play();
             }
 
-            else if (a == 18)
+            else if (click_index == 18)
             {
                 GameObject.Find("click_6").GetComponent<AudioSource>().Play();
             }
@@ -456,9 +456,9 @@ namespace ralsanix
 
 
         }
-        public static void pop_up(GameObject str)
+        public static void pop_up(GameObject obj)
         {
-            iTween.ScaleTo(str, iTween.Hash(
+            iTween.ScaleTo(obj, iTween.Hash(
                     "x", 0.8f, "y", 0.8f, "easetype", iTween.EaseType.linear, "time", 0.5f, "looptype", iTween.LoopType.pingPong));
 
 
@@ -473,9 +473,9 @@ namespace ralsanix
 
 
         }
-        public static void pop_Stop(GameObject str)
+        public static void pop_Stop(GameObject obj)
         {
-            iTween.ScaleTo(str, iTween.Hash(
+            iTween.ScaleTo(obj, iTween.Hash(
                     "x", 1.0f, "y", 1.0f, "easetype", iTween.EaseType.linear, "time", 0.1f));
 
 
