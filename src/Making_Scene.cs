@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 
 public class Making_Scene : MonoBehaviour {
 
-	int Rand;
+	int Dish;
 
 	public GameObject Burger;
 	public GameObject Sandwich;
@@ -27,18 +27,18 @@ public class Making_Scene : MonoBehaviour {
 	void Start () {
 		ElneRexAds.ShowBanner (ElneRexAds.BannerPosition.TopLeft);
 		Camera.main.aspect = 1.5f;
-		Rand = UnityEngine.Random.Range (1, 4);
-		if(Rand == 1){
+		Dish = UnityEngine.Random.Range (1, 4);
+		if(Dish == 1){
 			Burger.SetActive(true);
 			Plate_Burger.SetActive (true);
 			Stove_Burger.SetActive (true);
 		}
-		if(Rand == 2){
+		if(Dish == 2){
 			Sandwich.SetActive(true);
 			Plate_Sandwich.SetActive (true);
 			Stove_Burger.SetActive (true);
 		}
-		if(Rand == 3){
+		if(Dish == 3){
 			Soose.SetActive(true);
 			Plate_Soose.SetActive (true);
 			Stove_Soose.SetActive (true);

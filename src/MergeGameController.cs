@@ -29,8 +29,8 @@ public class MergeGameController : MonoBehaviour
     {
         // x is picked from -7.45 to 5.96 and y from -6.18 to -5.51, so balloons appear in a wide,
         // thin band.
-        Vector3 temp = new Vector3(Random.Range(-7.45f, 5.96f), Random.Range(-6.18f, -5.51f));
-        Instantiate(Baloon, temp, transform.rotation);
+        Vector3 spawnPosition = new Vector3(Random.Range(-7.45f, 5.96f), Random.Range(-6.18f, -5.51f));
+        Instantiate(Baloon, spawnPosition, transform.rotation);
         // Rescheduling itself every 0.2 s gives five balloons per second for as long as this
         // object exists.
         Invoke("Genrt", 0.2f);

@@ -98,11 +98,11 @@ public class Scene3Manager : MonoBehaviour {
 		_sadaDress.SetActive(false);
 		AssignGrid();
 
-        int my = PlayerPrefs.GetInt("my_int")-1;
-        if (my < 0)
-            my = 0;
-        selected_grid = new_dress_grids[my];
-        sel_btn = all_btn[my];
+        int dress_index = PlayerPrefs.GetInt("my_int")-1;
+        if (dress_index < 0)
+            dress_index = 0;
+        selected_grid = new_dress_grids[dress_index];
+        sel_btn = all_btn[dress_index];
         iTween.ScaleTo(GameObject.Find("dressUptext"), iTween.Hash("y", 0f, "easetype", iTween.EaseType.linear, "delay", 3.5f, "time", 1f));
     }
 	

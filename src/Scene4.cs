@@ -77,9 +77,9 @@ public class Scene4 : MonoBehaviour {
 
 			}
 
-			 int val = Random.Range (0, 3);
-			listoftxt [val].SetActive (true);
-			Debug.Log ("val= "+val);
+			 int index = Random.Range (0, 3);
+			listoftxt [index].SetActive (true);
+			Debug.Log ("val= "+index);
 
 		if (count == GameManager.Instance.count) {
 			Debug.Log ("Next btn");

@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class Vacume_Collider : MonoBehaviour
 {
-    int count, countt;
+    int count;
 
     // Start is called before the first frame update
     void Start()

@@ -5,8 +5,7 @@ using UnityEngine;
 public class Wash_Part_Collider : MonoBehaviour {
 
 	int count;
-	int countt;
-	int counttt;
+	int pourCount;
 
 	public GameObject[] bubble;
 	
@@ -28,10 +27,10 @@ public class Wash_Part_Collider : MonoBehaviour {
 		ralsanix.elnerex.click ();
 		yield return new WaitForSeconds (0.1f);
 		if (col.gameObject.tag == "drop" && gameObject.name == "Liquid") {
-			counttt++;
+			pourCount++;
 			Destroy (gameObject.GetComponent<Drag> ());
 			GameObject.Find ("Hand_w").GetComponent<SpriteRenderer> ().enabled = false;
-			if (counttt == 1) {
+			if (pourCount == 1) {
 				iTween.MoveTo (GameObject.Find ("Liquid"), iTween.Hash ("x", -1.69f, "y", -1.18f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 				yield return new WaitForSeconds (1f);
 				iTween.RotateTo (GameObject.Find ("Liquid"), iTween.Hash ("z", 73.84f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));

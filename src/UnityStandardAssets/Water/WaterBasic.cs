@@ -23,14 +23,14 @@ namespace UnityStandardAssets.Water
                 return;
             }
 
-            Vector4 vt = mat.GetVector("WaveSpeed");
+            Vector4 waveSpeed = mat.GetVector("WaveSpeed");
             float waveScale = mat.GetFloat("_WaveScale");
 
             // Example: at Time.time 100, t is 5; with _WaveScale 0.1 and a WaveSpeed x of 3,
             // offset.x is 1.5 and Repeat wraps it to 0.5.
             float t = (Time.time / 20.0f);
 
-            Vector4 offset = vt * (t * waveScale);
+            Vector4 offset = waveSpeed * (t * waveScale);
             Vector4 offsetClamped = new Vector4(Mathf.Repeat(offset.x, 1.0f), Mathf.Repeat(offset.y, 1.0f), Mathf.Repeat(offset.z, 1.0f), Mathf.Repeat(offset.w, 1.0f));
             mat.SetVector("_WaveOffset", offsetClamped);
         }
