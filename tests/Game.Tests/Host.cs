@@ -139,6 +139,11 @@ namespace Game.Tests
             return Find(button).GetComponent<tk2dButton>().enabled;
         }
 
+        public static bool Near(float a, float b)
+        {
+            return Mathf.Abs(a - b) < 0.01f;
+        }
+
         public static string Active
         {
             get { return SceneManager.GetActiveScene().name; }

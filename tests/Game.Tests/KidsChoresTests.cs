@@ -11,11 +11,6 @@ namespace Game.Tests
 {
     public class KidsChoresTests : Host
     {
-        static bool Near(float a, float b)
-        {
-            return Mathf.Abs(a - b) < 0.01f;
-        }
-
         static BoxCollider Box(string name)
         {
             return Find(name).GetComponent<BoxCollider>();

@@ -8,11 +8,6 @@ namespace Game.Tests
 {
     public class KidsTests : Host
     {
-        static bool Near(float a, float b)
-        {
-            return Mathf.Abs(a - b) < 0.01f;
-        }
-
         static GameObject Item(string name, float x, float y, string tag)
         {
             GameObject go = Obj(name, x, y);
